@@ -697,7 +697,7 @@ namespace PosClient.Common.DB
             else if (strLength == 10) return Regex.Replace(str, @"^(\d{3})\d*(\d{3})$", "$1" + maskStr + "$2");
             else if (strLength == 9) return Regex.Replace(str, @"^(\d{3})\d*(\d{2})$", "$1" + maskStr + "$2");
             else if (strLength == 8) return Regex.Replace(str, @"^(\d{3})\d*(\d{1})$", "$1" + maskStr + "$2");
-            else if (strLength == 7) return Regex.Replace(str, @"^(\d{3})\d*$", "$1" + maskStr + "$2");
+            else if (strLength == 7) return Regex.Replace(str, @"^(\d{3})\d*$", "$1" + maskStr);
             else if (strLength >= 2 && strLength < 7) return Regex.Replace(str, @"^(\w{1})\w*(\w{1})$", "$1" + maskStr + "$2");
             else return str + maskStr;
         }
