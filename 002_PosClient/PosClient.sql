@@ -1,0 +1,47 @@
+-- PosClient's local database: the settings table and one row for seller 0 for each setting.
+-- The settings screen only updates rows, so every key it saves needs a row here.
+CREATE TABLE IF NOT EXISTS SysParms (
+    SellerId INTEGER NOT NULL,
+    KeyId TEXT NOT NULL,
+    KeyValue TEXT,
+    Type TEXT,
+    PRIMARY KEY (SellerId, KeyId)
+);
+
+INSERT OR IGNORE INTO SysParms (SellerId, KeyId, KeyValue, Type) VALUES
+    (0, 'PrintName_Label', 'A', ''),
+    (0, 'PrintName_NEW', 'A', ''),
+    (0, 'PrintName_OEM_NEW', 'A', ''),
+    (0, 'SelectUSBDeviceId_BiaoQian', '0', ''),
+    (0, 'ServicePrintPwd_str', '0', ''),
+    (0, 'IsAutoPrintWeightDishes_BenDi_str', '0', ''),
+    (0, 'IsAutoPrintWeightDishes_WaiMai_str', '0', ''),
+    (0, 'IsAutoPrintWeightDishes_ShoppingCar_str', '0', ''),
+    (0, 'IsAutoPrint_Weight_BD_BiaoQian', '0', ''),
+    (0, 'IsAutoPrint_Weight_WM_BiaoQian', '0', ''),
+    (0, 'IsAutoPrint_Weight_SC_BiaoQian', '0', ''),
+    (0, 'ISForbid', '0', ''),
+    (0, 'ServicePwd', '0', ''),
+    (0, 'SelectUSBDeviceId_DianZiCheng', '0', ''),
+    (0, 'UP_Print_Border_NEW', '0', ''),
+    (0, 'LEFT_Print_Border_NEW', '0', ''),
+    (0, 'PrintCount_NEW', '0', ''),
+    (0, 'Weigh_IsHasBackSidePrint', '0', ''),
+    (0, 'Weigh_IsAutoPrintWeightDishes', '0', ''),
+    (0, 'Weigh_isAutoPrintOEMSUM', '0', ''),
+    (0, 'GetSharePara_PrintTypeIndex_NEW', '0', ''),
+    (0, 'SelectCOMDeviceId_NEW', '0', ''),
+    (0, 'COMDeviceBaudRate_NEW', '0', ''),
+    (0, 'GetSharePara_PrintTypeIndex_OEM_NEW', '0', ''),
+    (0, 'SelectCOMDeviceId_OEM_NEW', '0', ''),
+    (0, 'COMDeviceBaudRate_OEM_NEW', '0', ''),
+    (0, 'ServicePrintPwd_password', '', ''),
+    (0, 'ServicePwd_Password', '', ''),
+    (0, 'PrintHeard_NEW', '', ''),
+    (0, 'PrintOEMHeard_NEW', '', ''),
+    (0, 'PrintIconPath_NEW', '', ''),
+    (0, 'PrintHeard_BackForm_NEW', '', ''),
+    (0, 'PrintBackTxt_NEW', '', ''),
+    (0, 'PrintBackTxt_OEM_NEW', '', ''),
+    (0, 'PrintOEMServiceTel_NEW', '', ''),
+    (0, 'PrintOEMBottom_NEW', '', '');
