@@ -1,10 +1,6 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using PosClient.Api;
-using PosClient.Model;
-using PosClient.View.ParkingView;
-using PosClient.View.UserView;
 using PosClient.ViewModel.BaseViewModel;
 using System.Windows;
 

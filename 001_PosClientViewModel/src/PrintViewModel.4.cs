@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Messaging;
 using PosClient.Common.DB;
 using PosClient.Common.Static;
-using PosClient.Printer;
 using PosClient.Tools;
 using PosClient.Tools.CommandPrint.NET;
 using System;
@@ -11,24 +11,24 @@ using System.Windows;
 using ZdfFlatUI;
 using PosClient.Common.Static;
 using PosClient.Common;
-using PosClient.WindowUI;
 using System.Windows.Controls;
 using PosClient.Common.DB.Model;
-using MvvmDialogExternalAssist;
 using SqlSugar;
 using System.Runtime.Remoting.Messaging;
-using PosClient.MemberSet;
-using PosClient.ManagementReport;
-using PosClient.User;
-using PosClient.MangementUser;
-using ZdfFlatUI.Printer;
-using PosClient.PayModeSet;
 using PosClient.ViewModel.BaseViewModel;
 
 namespace PosClient.ViewModel
 {
     public partial class PrintViewModel : PosViewModelBase
     { 
+        /// <summary>
+        /// Receives the settings screen's test print, sent on the token "PrintTestLabel".
+        /// </summary>
+        public PrintViewModel()
+        {
+            Messenger.Default.Register<PrintBusinessType>(this, "PrintTestLabel", type => PrintTestTicket());
+        }
+
         /// <summary>
         /// Builds the receipt as an ordered list of printer command and text chunks, merges them
         /// into one buffer and sends it in a single socket write. Chunk order is print order, so

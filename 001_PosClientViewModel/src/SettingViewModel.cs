@@ -9,32 +9,13 @@ using System.Windows.Controls;
 using PosClient.Common;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Hardcodet.Wpf.TaskbarNotification;
-using LibUsbDotNet.DeviceNotify;
-using LibUsbDotNet.DeviceNotify.Info;
-using LibUsbDotNet.Main;
-using LibUsbDotNet.WinUsb;
-using LitJson;
 using Microsoft.VisualBasic.Devices;
-using Newtonsoft.Json;
-using PaySdkPlus.util;
 using POS.BLL.T_Base;
 using POS.Common;
-using POS.Common.BarcodeHelper;
-using POS.Common.SqliteHelper;
-using POS.Models;
-using POS.UC;
-using POS.View;
 using PosClient.ViewModel.BaseViewModel;
 using PosClient.Common.DB.BLL;
-using FCServicePayment.Protocol.SerialPort.SerialPortSsc;
-using FCServicePayment.Protocol.SerialPort.SerialPortSsc.Model;
-using FCServicePayment.Protocol.SerialPort.SerialPortSsc.Enum;
-using PosClient.Common.BarcodeHelper;
 using PosClient.Common.Static;
 using PosClient.Tools.USB;
-using PosClient.View;
-using PosClient.Models;
 
 namespace PosClient.ViewModel
 {

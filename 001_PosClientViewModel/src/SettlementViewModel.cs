@@ -4,11 +4,7 @@ namespace PosClient.ViewModel
 	using PosClient.Common.DB.BLL;
 	using PosClient.Common.DB.Model;
 	using PosClient.Common.Static;
-	using PosClient.Common.Utility;
-	using PosClient.Model.Common;
 	using System.Windows;
-	using PosClient.View;
-	using PosClient.Common.Controls;
 	
 	
 	/// <summary>

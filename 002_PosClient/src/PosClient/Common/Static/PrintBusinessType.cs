@@ -9,6 +9,10 @@ namespace PosClient.Common.Static
         /// Explicit values start at 1, so default(PrintBusinessType) 0 matches no member.
         /// </summary>
         XiaoPiao = 1,
-        BiaoQian = 2
+        BiaoQian = 2,
+        /// <summary>
+        /// 测试打印
+        /// </summary>
+        TestLabel
     }
 }

@@ -9,6 +9,7 @@ using Lanvario.Core;
 using System.Windows;
 using System.Runtime.Remoting.Messaging;
 using System.Threading.Tasks;
+using PosClient.Tools.USB;
 
 namespace PosClient.Common.Static
 {
@@ -313,6 +314,22 @@ namespace PosClient.Common.Static
         /// USB打印机的DeviceID
         /// </summary>
         public static string SharePara_CurrentUSBDeviceID_BiaoQian;
+
+        /// <summary>
+        /// 本机的USB设备
+        /// </summary>
+        public static List<UsbInfo> UsbDeviceInfo = new List<UsbInfo>();
+
+        /// <summary>
+        /// 当前的标签USB设备
+        /// </summary>
+        public static UsbInfo SharePara_CurrentUSBDeviceInfo_BiaoQian;
+
+        /// <summary>
+        /// 小票机、OEM小票机的串口设备
+        /// </summary>
+        public static int SharePara_CurrentSerialPortDeviceID_NEW;
+        public static int SharePara_CurrentSerialPortDeviceID_OEM_NEW;
         #endregion
 
         #region 条码秤控制
