@@ -44,4 +44,5 @@ INSERT OR IGNORE INTO SysParms (SellerId, KeyId, KeyValue, Type) VALUES
     (0, 'PrintBackTxt_NEW', '', ''),
     (0, 'PrintBackTxt_OEM_NEW', '', ''),
     (0, 'PrintOEMServiceTel_NEW', '', ''),
-    (0, 'PrintOEMBottom_NEW', '', '');
+    (0, 'PrintOEMBottom_NEW', '', ''),
+    (0, 'SharePara_NetIPAddress_BiaoQian', '', '');
