@@ -85,6 +85,15 @@ namespace PosClient.Tests
             Assert.True(StaticFunction.PingIP("127.0.0.1"));
         }
 
+        [Fact]
+        public void GetIpAddress_GivesAnIPv4AddressOfThisHost()
+        {
+            var address = IPAddress.Parse(StaticFunction.GetIpAddress());
+
+            Assert.Equal(AddressFamily.InterNetwork, address.AddressFamily);
+            Assert.Contains(address, Dns.GetHostAddresses(Dns.GetHostName()));
+        }
+
         private static int FreePort()
         {
             var socket = new TcpListener(IPAddress.Loopback, 0);

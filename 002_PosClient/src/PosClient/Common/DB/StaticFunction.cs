@@ -557,7 +557,7 @@ namespace PosClient.Common.DB
         {
             string hostName = Dns.GetHostName();    //获取主机名称   
             IPAddress[] addresses = Dns.GetHostAddresses(hostName);    //解析主机IP地址 
-            return addresses[3].ToString();
+            return addresses.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
         }
 
         public static string Hiddenstr(string inputstr, int discplayNum)
