@@ -114,6 +114,8 @@ namespace PosClient.Common.DB
             {
                 strValue += StrDate + "\r\n";
             }
+            Reader.Close();
+            response.Close();
             return strValue;
         }
 
@@ -180,19 +182,24 @@ namespace PosClient.Common.DB
 
             byte[] bs = System.Text.Encoding.UTF8.GetBytes(body);
             webReq.ContentLength = bs.Length;
-            webReq.GetRequestStream().Write(bs, 0, bs.Length);
+            using (Stream reqStream = webReq.GetRequestStream())
+            {
+                reqStream.Write(bs, 0, bs.Length);
+            }
 
-            HttpWebResponse wr = (HttpWebResponse)webReq.GetResponse();
-            StreamReader sr = new StreamReader(wr.GetResponseStream());
-            string str = sr.ReadToEnd();
+            using (HttpWebResponse wr = (HttpWebResponse)webReq.GetResponse())
+            using (StreamReader sr = new StreamReader(wr.GetResponseStream()))
+            {
+                string str = sr.ReadToEnd();
 
-            wr.Close();
-            sr.Close();
-            webReq.Abort();
+                wr.Close();
+                sr.Close();
+                webReq.Abort();
 
-            wr.Close();
+                wr.Close();
 
-            return str;
+                return str;
+            }
         }
 
 
@@ -319,7 +326,7 @@ namespace PosClient.Common.DB
                     return false;
                 }
 
-                return false;
+                return true;
             }
             else
             {

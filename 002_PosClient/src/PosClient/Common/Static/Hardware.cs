@@ -122,10 +122,9 @@ namespace PosClient.Common.Static
 
                     if (retcode == (char)NCBCONST.NRC_GOODRET)
                     {
-                        // Adapters are joined with ':'. The separator depends on the adapter
-                        // index, so a failed first adapter still leaves a leading ':' before the
-                        // next one.
-                        if (i > 0) str += ":";
+                        // Adapters are joined with ':'. The separator goes only after an address
+                        // already gathered, so a failed adapter leaves no stray ':'.
+                        if (str.Length > 0) str += ":";
                         str += string.Format("{0:X2}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}",
                       adapter.adapt.adapter_address[0],
                       adapter.adapt.adapter_address[1],

@@ -560,8 +560,8 @@ namespace PosClient.Common.Static
         /// </summary>
         public static decimal AmountConvert(decimal obj)
         {
-            // When SharePara_SettlementAmount is empty the method returns 0, not the input.
-            var amount = new decimal(0);
+            // When SharePara_SettlementAmount is empty the method returns the input unchanged.
+            var amount = obj;
             if (!string.IsNullOrEmpty(SharePara_SettlementAmount))
             {
                 // The setting holds a code from "0" to "5"; any other code returns the amount

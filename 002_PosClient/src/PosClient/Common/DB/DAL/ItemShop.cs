@@ -318,8 +318,8 @@ namespace PosClient.Common.DB.DAL
             }
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-			strSql.Append(" where ");
-			int rows=DbHelperSQLite.ExecuteSql(strSql.ToString());
+			strSql.Append(" where flow=@flow");
+			int rows=DbHelperSQLite.ExecuteSql(strSql.ToString(), new SQLiteParameter("@flow", model.flow));
 			if (rows > 0)
 			{
 				return true;
@@ -333,12 +333,12 @@ namespace PosClient.Common.DB.DAL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public bool Delete()
+		public bool Delete(string flow)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from ItemShop ");
-			strSql.Append(" where ");
-			int rows=DbHelperSQLite.ExecuteSql(strSql.ToString());
+			strSql.Append(" where flow=@flow");
+			int rows=DbHelperSQLite.ExecuteSql(strSql.ToString(), new SQLiteParameter("@flow", flow));
 			if (rows > 0)
 			{
 				return true;
@@ -353,14 +353,14 @@ namespace PosClient.Common.DB.DAL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		public PosClient.Common.DB.Model.ItemShop GetModel()
+		public PosClient.Common.DB.Model.ItemShop GetModel(string flow)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  flow, ShopId, partno, id, item_no, weighing, usedate, bartype, unit, tare, packtype, packweight, packerror, account, other1, other2, other3, other4, other5, other6, other7, other8 ");
             strSql.Append(" from ItemShop ");
-			strSql.Append(" where ");
+			strSql.Append(" where flow=@flow");
 			PosClient.Common.DB.Model.ItemShop model=new PosClient.Common.DB.Model.ItemShop();
-			DataSet ds=DbHelperSQLite.Query(strSql.ToString());
+			DataSet ds=DbHelperSQLite.Query(strSql.ToString(), new SQLiteParameter("@flow", flow));
 			if(ds.Tables[0].Rows.Count>0)
 			{
 				return DataRowToModel(ds.Tables[0].Rows[0]);

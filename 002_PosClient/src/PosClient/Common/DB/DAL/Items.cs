@@ -228,7 +228,8 @@ namespace PosClient.Common.DB.DAL
             if (model.ProductionDate != null)
             {
                 strFilds.Append("ProductionDate,");
-                strVales.Append("'" + model.ProductionDate + "',");
+                strVales.Append("@ProductionDate,");
+                parameters.Add(new SQLiteParameter("@ProductionDate", model.ProductionDate));
             }
             if (model.IsScore != null)
             {
@@ -439,7 +440,8 @@ namespace PosClient.Common.DB.DAL
             }
             if (model.ProductionDate != null)
             {
-                strSql.Append("ProductionDate='" + model.ProductionDate + "',");
+                strSql.Append("ProductionDate=@ProductionDate,");
+                parameters.Add(new SQLiteParameter("@ProductionDate", model.ProductionDate));
             }
             else
             {

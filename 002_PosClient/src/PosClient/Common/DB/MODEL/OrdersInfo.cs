@@ -189,10 +189,10 @@ namespace PosClient.Common.DB.Model
                 // worked out only here, from whatever OriginalPrice holds at this moment, and
                 // setting OriginalPrice later does not update it.
                 salePrice = value;
-                // OriginalPrice and value are both read back through AmountConvert, so a price
+                // OriginalPrice and SalePrice are both read back through AmountConvert, so a price
                 // that differs only beyond the rounding AmountConvert applies still counts as
                 // equal and keeps the original price collapsed.
-                if (OriginalPrice != value) VisibilityForOriginalPrice = Visibility.Visible;
+                if (OriginalPrice != SalePrice) VisibilityForOriginalPrice = Visibility.Visible;
                 else VisibilityForOriginalPrice = Visibility.Collapsed;
 
                 // The visibility change is raised before SalePrice's own notification, so a
