@@ -120,7 +120,7 @@ namespace PosClient.ViewModel
                             int length = Encoding.Default.GetBytes(item.ItemName).Length;
                             // No line break is added here, so the price columns continue on the
                             // same line as the padded name.
-                            printString.Append(item.ItemName.PadRight(19 - length / 2));
+                            printString.Append(item.ItemName.PadRight(Math.Max(0, 19 - length / 2)));
                             
                         }
                         else
@@ -270,6 +270,7 @@ namespace PosClient.ViewModel
                             // negative x.
                             Rectangle rectDest = new Rectangle((100 - imgPhoto.Width) / 2, 0, imgPhoto.Width, imgPhoto.Height);
                             e.Graphics.DrawImage(imgPhoto, rectDest);
+                            imgPhoto.Dispose();
                         };
                         pd.Print();
                     }
@@ -328,7 +329,7 @@ namespace PosClient.ViewModel
 
                         // In the 80 mm layout, name, price, count and amount each get their own
                         // line. The name padding uses 28 instead of 19.
-                        printString.AppendLine(item.ItemName.PadRight(28 - length / 2));
+                        printString.AppendLine(item.ItemName.PadRight(Math.Max(0, 28 - length / 2)));
                         printString.AppendLine(item.SalePrice.ToString("F2").PadLeft(6));
                         // The count is formatted with two decimals here, while the 58 mm layout
                         // prints it with the default ToString.
@@ -454,6 +455,7 @@ namespace PosClient.ViewModel
 
                             Rectangle rectDest = new Rectangle((100 - imgPhoto.Width) / 2, 0, imgPhoto.Width, imgPhoto.Height);
                             e.Graphics.DrawImage(imgPhoto, rectDest);
+                            imgPhoto.Dispose();
                         };
                         pd.Print();
                     }

@@ -88,10 +88,10 @@ namespace PosClient.ViewModel
                     e.Write("\r\n");
                     // Padding counts bytes in the system code page rather than characters, so a
                     // double-byte name takes two columns per character. Example: a 4-byte,
-                    // 2-character name pads to 28 - 2 = 26 characters. A name over 56 bytes makes
-                    // the width negative, and PadRight then throws.
+                    // 2-character name pads to 28 - 2 = 26 characters. A name over 56 bytes is
+                    // written as it is.
                     int len = Encoding.Default.GetBytes(i.ItemName).Length;
-                    e.Write(i.ItemName.PadRight(28 - len / 2));
+                    e.Write(i.ItemName.PadRight(Math.Max(0, 28 - len / 2)));
                     e.Write(i.SalePrice.ToString("N2").PadLeft(6));
                     e.Write(i.SaleCount.ToString("N2").PadLeft(7));
                     e.Write(i.SaleMoney.ToString("N2").PadLeft(7));
@@ -196,6 +196,7 @@ namespace PosClient.ViewModel
                 {
                     System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(paths);
                     PrintPic(bitmap, e);
+                    bitmap.Dispose();
                 }
             }
 
@@ -255,9 +256,9 @@ namespace PosClient.ViewModel
                     if (StaticVariables.SharePara_ProductNameLineSwitch)
                     {
                         // Same byte-based padding as the LPT receipt, to a width of 19. A name
-                        // over 38 bytes makes the width negative and throws.
+                        // over 38 bytes is written as it is.
                         int len = Encoding.Default.GetBytes(i.ItemName).Length;
-                        e.Write(i.ItemName.PadRight(19 - len / 2));
+                        e.Write(i.ItemName.PadRight(Math.Max(0, 19 - len / 2)));
                     }
                     else
                     {
@@ -348,6 +349,7 @@ namespace PosClient.ViewModel
                 {
                     System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(paths);
                     PrintPic(bitmap, e);
+                    bitmap.Dispose();
                 }
             }
 

@@ -73,9 +73,8 @@ namespace PosClient.ViewModel
                 bytesList.Add(PrinterRowUtils.GetLineRow());
                 foreach (OrdersInfo item in StaticVariables.SharePara_Orders.OrderInfoList)
                 {                    
-                    // int.Parse on the string form throws on a fractional count such as "1.5".
-                    // That exception is not caught here and leaves this method.
-                    bytesList.Add(PrinterRowUtils.GetSellsText(item.ItemName, int.Parse(item.SaleCount.ToString()), item.SaleMoney));
+                    // The count is printed as it is, so a fractional count such as 1.5 prints as 1.5.
+                    bytesList.Add(PrinterRowUtils.GetSellsText(item.ItemName, item.SaleCount, item.SaleMoney));
                     bytesList.Add(nextline1);
                 }
                 bytesList.Add(PrinterRowUtils.GetLineRow());
@@ -125,8 +124,9 @@ namespace PosClient.ViewModel
             }
             catch (Exception ex)
             {               
-                // Send failures are only logged, and the user is not told.
+                // Send failures are logged, and the user is told.
                 Logs.Write("打印机未原因：" + ex.Message);
+                ZdfFlatUI.ZMessageBox.Show("打印失败：" + ex.Message);
             }
         }
         void PrintTestTicket()

@@ -82,38 +82,43 @@ namespace PosClient.ViewModel
                     return;
                 }
 
-                // The configured barcode rule chooses the label layout. Rule6 and any unlisted
-                // rule share one layout.
-                switch (StaticVariables.SharePara_BarcodeRule)
+                try
                 {
-                    case BarcodeRules.Rule0:
-                        Owner.nf7E0FjGui(printer, Product);
-                        break;
-                    case BarcodeRules.Rule1:
-                        Owner.UlhE3gIpMn(printer, Product);
-                        break;
-                    case BarcodeRules.Rule2:
-                        Owner.V9SEUnmY8I(printer, Product);
-                        break;
-                    case BarcodeRules.Rule3:
-                        Owner.LrKE8cAhQ9(printer, Product);
-                        break;
-                    case BarcodeRules.Rule4:
-                        Owner.s7ZE5FrHFt(printer, Product);
-                        break;
-                    case BarcodeRules.Rule6:
-                        Owner.B6CE47cTQa(printer, Product);
-                        break;
-                    case BarcodeRules.Rule5:
-                        Owner.UFUERk4Px6(printer, Product);
-                        break;
-                    default:
-                        Owner.B6CE47cTQa(printer, Product);
-                        break;
+                    // The configured barcode rule chooses the label layout. Rule6 and any unlisted
+                    // rule share one layout.
+                    switch (StaticVariables.SharePara_BarcodeRule)
+                    {
+                        case BarcodeRules.Rule0:
+                            Owner.nf7E0FjGui(printer, Product);
+                            break;
+                        case BarcodeRules.Rule1:
+                            Owner.UlhE3gIpMn(printer, Product);
+                            break;
+                        case BarcodeRules.Rule2:
+                            Owner.V9SEUnmY8I(printer, Product);
+                            break;
+                        case BarcodeRules.Rule3:
+                            Owner.LrKE8cAhQ9(printer, Product);
+                            break;
+                        case BarcodeRules.Rule4:
+                            Owner.s7ZE5FrHFt(printer, Product);
+                            break;
+                        case BarcodeRules.Rule6:
+                            Owner.B6CE47cTQa(printer, Product);
+                            break;
+                        case BarcodeRules.Rule5:
+                            Owner.UFUERk4Px6(printer, Product);
+                            break;
+                        default:
+                            Owner.B6CE47cTQa(printer, Product);
+                            break;
+                    }
                 }
-                // Close is only reached when no exception is thrown, so an exception from a layout
-                // method leaves the printer open.
-                printer.Close();
+                finally
+                {
+                    // Close runs even when a layout method throws, so the device is not left open.
+                    printer.Close();
+                }
             }
         }
 

@@ -47,6 +47,8 @@ namespace PosClient.ViewModel
                 UserDepositInfo deposit = null;
                 List<UserDepositInfo> depositInfos = new List<UserDepositInfo>();
                 byte[][] command_beeps;
+                // Printer numbers whose ticket went out in this call.
+                List<int> sentPrinters = new List<int>();
                 // Single quotes in the order number are doubled so they stay inside the quoted
                 // string of the where clause. A null order number becomes an empty filter value
                 // rather than the text "null".
@@ -137,6 +139,7 @@ namespace PosClient.ViewModel
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             // Port 9100 is the usual raw print port on network receipt printers.
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(1);
                         }
                         catch (Exception)
                         {
@@ -197,6 +200,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(2);
                         }
                         catch (Exception)
                         {
@@ -257,6 +261,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(3);
                         }
                         catch (Exception)
                         {
@@ -318,6 +323,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(4);
                         }
                         catch (Exception)
                         {
@@ -378,6 +384,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(5);
                         }
                         catch (Exception)
                         {
@@ -439,6 +446,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(6);
                         }
                         catch (Exception)
                         {
@@ -500,6 +508,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(7);
                         }
                         catch (Exception)
                         {
@@ -561,6 +570,7 @@ namespace PosClient.ViewModel
                             }
                             byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
                             PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            sentPrinters.Add(8);
                         }
                         catch (Exception)
                         {
@@ -573,8 +583,10 @@ namespace PosClient.ViewModel
                 //自动确认已打印
                 foreach (PosClient.Common.DB.Model.OrdersInfo models in moi)
                 {
-                    // Every row of the order is set to printed, whatever printer it maps to and
-                    // whether or not its printer switch is on or its send succeeded.
+                    // Only rows whose printer took its ticket are set to printed. The others stay
+                    // unprinted, so a later call sends them again.
+                    printernum = StaticFunction.GetPrinter(models.WorkRoomId);
+                    if (!sentPrinters.Contains(Math.Max(printernum, 1))) continue;
                     models.IsPrint = 1;
                     // Each row is updated on its own, one statement per item.
                     db.Updateable(models).ExecuteCommand();

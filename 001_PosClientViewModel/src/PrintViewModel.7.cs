@@ -36,6 +36,7 @@ namespace PosClient.ViewModel
 
                 // Draw the loaded image on the print graphics
                 f.Graphics.DrawImage(bitmap, 0, 0, 150, 150); // Draw image at (0,0) with a fixed size
+                bitmap.Dispose();
             }
         }
 
@@ -57,6 +58,7 @@ namespace PosClient.ViewModel
 
                 // Draw the loaded image on the print graphics
                 f.Graphics.DrawImage(bitmap, 0, 0, 150, 150); // Draw image at (0,0) with a fixed size
+                bitmap.Dispose();
             }
         }
 
@@ -77,6 +79,7 @@ namespace PosClient.ViewModel
 
                 // Draw the image on the print page
                 f.Graphics.DrawImage(bitmap, 0, 0, 150, 150);
+                bitmap.Dispose();
             }
         }
 
@@ -97,6 +100,7 @@ namespace PosClient.ViewModel
 
                 // Draw the image on the print page
                 f.Graphics.DrawImage(bitmap, 0, 0, 150, 150);
+                bitmap.Dispose();
             }
         }
     }

@@ -80,8 +80,8 @@ namespace PosClient.ViewModel
                             // still line up with the columns. Under a double-byte code page, a
                             // 4-character name is 8 bytes, so it is padded to 19 - 4 = 15
                             // characters. An ASCII "Milk" is 4 bytes, so it is padded to 19 - 2 =
-                            // 17.
-                            printcodestr.Append(elm.ItemName.PadRight(19 - itemnamelenth / 2));
+                            // 17. A name longer than that is printed as it is.
+                            printcodestr.Append(elm.ItemName.PadRight(Math.Max(0, 19 - itemnamelenth / 2)));
                         }
                         else
                         {
@@ -93,9 +93,9 @@ namespace PosClient.ViewModel
                         printcodestr.Append(elm.SalePrice.ToString("N2").PadLeft(8));
                         printcodestr.Append(elm.SaleQty.ToString().PadLeft(8));
                         printcodestr.Append(elm.SaleMoney.ToString("N2").PadLeft(8));
-                        printcodestr.Append(" ");
+                        printcodestr.AppendLine(" ");
                     }
-                    printcodestr.Append("--------------------------------");
+                    printcodestr.AppendLine("--------------------------------");
 
                     if (e.Discount > 0)
                     {
@@ -109,7 +109,7 @@ namespace PosClient.ViewModel
                         printcodestr.Append(e.Givechange.ToString("N2").PadLeft(8));
                     }
 
-                    printcodestr.Append(" ");
+                    printcodestr.AppendLine(" ");
                     printcodestr.Append("Total ");
                     // The quantity shown is the sum of SaleQty over all lines, not the number of
                     // lines.
@@ -117,7 +117,7 @@ namespace PosClient.ViewModel
                     if (e.OrderType == 8) printcodestr.Append("Return  ");
                     else printcodestr.Append("Sales  ");
                     printcodestr.Append(e.SaleMoney.ToString("N2").PadLeft(8));
-                    printcodestr.Append(" ");
+                    printcodestr.AppendLine(" ");
                     foreach (var elm in e.PayFlowsList)
                     {
                         if (e.OrderType == 8) printcodestr.Append("Return ");
@@ -127,11 +127,11 @@ namespace PosClient.ViewModel
                         // The amount is right-aligned against the byte length of the payment name.
                         // For "Cash" (4 bytes), it is padded to 24 - 4 = 20 characters.
                         printcodestr.Append(elm.PayAmt.ToString("N2").PadLeft(24 - nameTotalLen));
-                        printcodestr.Append(" ");
+                        printcodestr.AppendLine(" ");
                     }
                     if (e.MemberId > 0)
                     {
-                        printcodestr.Append("--------------------------------");
+                        printcodestr.AppendLine("--------------------------------");
                         printcodestr.Append(e.MemberName + "  ");
                         if (e.MemberCardNo.Length > 0)
                         {
@@ -151,7 +151,7 @@ namespace PosClient.ViewModel
                             }
 
                         }
-                        printcodestr.Append(" ");
+                        printcodestr.AppendLine(" ");
                     }
                     if (StaticVariables.userid != StaticVariables.saleuserid)
                     {
@@ -159,14 +159,14 @@ namespace PosClient.ViewModel
                         // The sale user id must be present in SharePara_ListSellerUsers, because
                         // FirstOrDefault returns null otherwise and UserName is then read from it.
                         printcodestr.Append(StaticVariables.SharePara_ListSellerUsers.Where(m => m.UserId == StaticVariables.saleuserid).FirstOrDefault().UserName.ToString());
-                        printcodestr.Append(" ");
+                        printcodestr.AppendLine(" ");
                     }
                 }
-                printcodestr.Append("--------------------------------");
-                printcodestr.Append(" ");
+                printcodestr.AppendLine("--------------------------------");
+                printcodestr.AppendLine(" ");
                 printcodestr.Append(ConvertStringTo(StaticVariables.AdminSellerUserExtendInfo.ShopInfo.PrintEndString, 32));
-                printcodestr.Append(" ");
-                printcodestr.Append(" ");
+                printcodestr.AppendLine(" ");
+                printcodestr.AppendLine(" ");
 
                 // The whole text receipt goes out as a single string, so it prints before the QR
                 // job queued below.
@@ -195,10 +195,12 @@ namespace PosClient.ViewModel
                             // an inch, so the image is about 0.78 inch square, placed 2.1 inches
                             // across.
                             ev.Graphics.DrawImage(MyImage, 210, 10, 78, 78);
+                            MyImage.Dispose();
                         });
                         // Printing the QR as a separate PrintDocument means it comes out after the
                         // text job sent above.
                         PrintDoc.Print();
+                        PrintDoc.Dispose();
                     }
                 }
 
@@ -238,7 +240,7 @@ namespace PosClient.ViewModel
                         int itemnamelenth = System.Text.Encoding.Default.GetBytes(elm.ItemName).Length;
                         // This is the same half-byte correction as the 58 mm layout, on a
                         // 28-column name field. An 8-byte name is padded to 24 characters.
-                        printcodestr.Append(elm.ItemName.PadRight(28 - itemnamelenth / 2));
+                        printcodestr.Append(elm.ItemName.PadRight(Math.Max(0, 28 - itemnamelenth / 2)));
                         printcodestr.Append(elm.SalePrice.ToString("N2").PadLeft(6));
                         printcodestr.Append(elm.SaleCount.ToString("N2").PadLeft(7));
                         printcodestr.Append(elm.SaleMoney.ToString("N2").PadLeft(7));
@@ -332,8 +334,10 @@ namespace PosClient.ViewModel
                             // The QR image is slightly larger than on 58 mm paper, 82 hundredths
                             // of an inch square, at the same position.
                             ev.Graphics.DrawImage(MyImage, 210, 10, 82, 82);
+                            MyImage.Dispose();
                         });
                         PrintDoc.Print();
+                        PrintDoc.Dispose();
                     }
                 }
                 #endregion

@@ -186,9 +186,9 @@ namespace PosClient.ViewModel
                 _selectUSBDeviceId_BiaoQian = value;
 
 
-                // The lookup uses the shared current device id, not the value just set. If no USB
-                // entry matches, the shared device info keeps whatever it held before.
-                if (StaticVariables.UsbDeviceInfo.FirstOrDefault(e => e.PID == StaticVariables.SharePara_CurrentUSBDeviceID_BiaoQian) is UsbInfo info)
+                // The value just set picks the entry of the USB device list. If there is no such
+                // entry, the shared device info keeps whatever it held before.
+                if (StaticVariables.UsbDeviceInfo.ElementAtOrDefault(value) is UsbInfo info)
                 {
                     //当前的设备
                     StaticVariables.SharePara_CurrentUSBDeviceInfo_BiaoQian = info;
@@ -765,13 +765,12 @@ namespace PosClient.ViewModel
                 _selectUSBDeviceId_DianZiCheng = value;
 
 
-                // The lookup uses the shared BiaoQian device id, and the result updates the shared
-                // BiaoQian device info. The value just set is used only for the saved key
-                // "SelectUSBDeviceId_DianZiCheng".
-                if (StaticVariables.UsbDeviceInfo.FirstOrDefault(e => e.PID == StaticVariables.SharePara_CurrentUSBDeviceID_BiaoQian) is UsbInfo info)
+                // The value just set picks the entry of the USB device list for the scale, and is
+                // saved under the key "SelectUSBDeviceId_DianZiCheng".
+                if (StaticVariables.UsbDeviceInfo.ElementAtOrDefault(value) is UsbInfo info)
                 {
                     //当前的设备
-                    StaticVariables.SharePara_CurrentUSBDeviceInfo_BiaoQian = info;
+                    StaticVariables.SharePara_CurrentUSBDeviceInfo_DianZiCheng = info;
                 }
 
 

@@ -326,6 +326,11 @@ namespace PosClient.Common.Static
         public static UsbInfo SharePara_CurrentUSBDeviceInfo_BiaoQian;
 
         /// <summary>
+        /// 当前的秤USB设备
+        /// </summary>
+        public static UsbInfo SharePara_CurrentUSBDeviceInfo_DianZiCheng;
+
+        /// <summary>
         /// 小票机、OEM小票机的串口设备
         /// </summary>
         public static int SharePara_CurrentSerialPortDeviceID_NEW;

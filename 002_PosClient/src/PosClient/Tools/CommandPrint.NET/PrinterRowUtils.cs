@@ -28,9 +28,9 @@ namespace PosClient.Tools.CommandPrint.NET
         /// <summary>
         /// 商品行：名称、数量、金额分列
         /// </summary>
-        public static byte[] GetSellsText(string name, int count, decimal money)
+        public static byte[] GetSellsText(string name, decimal count, decimal money)
         {
-            return AddRow(Pad(name, 16, false) + Pad(count.ToString(), 6, true) + Pad(money.ToString("0.00"), 10, true));
+            return AddRow(Pad(name, 16, false) + Pad(count.ToString("0.###"), 6, true) + Pad(money.ToString("0.00"), 10, true));
         }
 
         /// <summary>
