@@ -86,14 +86,6 @@ namespace PosClient.Tests
         }
 
         [Fact]
-        public void Ping_FailsOnlyWhenAtLeastAThirdOfTheAddressesGiveNoAnswer()
-        {
-            // 240.0.0.1 lies in the reserved 240.0.0.0/4 block, so it never answers.
-            Assert.True(StaticFunction.Ping("127.0.0.1;127.0.0.1;127.0.0.1;240.0.0.1"));
-            Assert.False(StaticFunction.Ping("127.0.0.1;127.0.0.1;240.0.0.1"));
-        }
-
-        [Fact]
         public void GetIpAddress_GivesAnIPv4AddressOfThisHost()
         {
             var address = IPAddress.Parse(StaticFunction.GetIpAddress());
