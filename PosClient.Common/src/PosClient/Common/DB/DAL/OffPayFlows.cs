@@ -27,15 +27,15 @@ namespace PosClient.Common.DB.DAL
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
-			return DbHelperSQLite.GetMaxID(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6320), y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25652));
+			return DbHelperSQLite.GetMaxID(StringTable.Get(6320), StringTable.Get(25652));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Exists(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25678));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6430) + Id + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(886));
+			builder.Append(StringTable.Get(25678));
+			builder.Append(StringTable.Get(6430) + Id + StringTable.Get(886));
 			return DbHelperSQLite.Exists(builder.ToString());
 		}
 
@@ -47,106 +47,106 @@ namespace PosClient.Common.DB.DAL
 			StringBuilder builder3 = new StringBuilder();
 			if (model.SellerId != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2552));
-				builder3.Append(model.SellerId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(2552));
+				builder3.Append(model.SellerId + StringTable.Get(2546));
 			}
 			if (model.ShopId != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2574));
-				builder3.Append(model.ShopId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(2574));
+				builder3.Append(model.ShopId + StringTable.Get(2546));
 			}
 			if (model.RowNo != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(21114));
-				builder3.Append(model.RowNo + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(21114));
+				builder3.Append(model.RowNo + StringTable.Get(2546));
 			}
 			if (model.PayFlag != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25746));
-				builder3.Append(model.PayFlag + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25746));
+				builder3.Append(model.PayFlag + StringTable.Get(2546));
 			}
 			if (model.PaymentId != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25766));
-				builder3.Append(model.PaymentId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25766));
+				builder3.Append(model.PaymentId + StringTable.Get(2546));
 			}
 			if (model.PaymentCode != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25790));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.PaymentCode) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(25790));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.PaymentCode) + StringTable.Get(2616));
 			}
 			if (model.PaymentName != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25818));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.PaymentName) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(25818));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.PaymentName) + StringTable.Get(2616));
 			}
 			if (model.CurrencyId != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25846));
-				builder3.Append(model.CurrencyId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25846));
+				builder3.Append(model.CurrencyId + StringTable.Get(2546));
 			}
 			if (model.CurrencyCode != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25872));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.CurrencyCode) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(25872));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.CurrencyCode) + StringTable.Get(2616));
 			}
 			if (model.CurrencyName != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25902));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.CurrencyName) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(25902));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.CurrencyName) + StringTable.Get(2616));
 			}
 			if (model.CurrencyRate != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25932));
-				builder3.Append(model.CurrencyRate + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25932));
+				builder3.Append(model.CurrencyRate + StringTable.Get(2546));
 			}
 			if (model.PayAmt != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25962));
-				builder3.Append(model.PayAmt + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25962));
+				builder3.Append(model.PayAmt + StringTable.Get(2546));
 			}
 			if (model.PayScore != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(25980));
-				builder3.Append(model.PayScore + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(25980));
+				builder3.Append(model.PayScore + StringTable.Get(2546));
 			}
 			if (model.PayCardNo != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26002));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.PayCardNo) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(26002));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.PayCardNo) + StringTable.Get(2616));
 			}
 			if (model.ChgAmount != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26026));
-				builder3.Append(model.ChgAmount + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(26026));
+				builder3.Append(model.ChgAmount + StringTable.Get(2546));
 			}
 			if (model.Memo != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26050));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + EscapeSql(model.Memo) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(26050));
+				builder3.Append(StringTable.Get(2610) + EscapeSql(model.Memo) + StringTable.Get(2616));
 			}
 			if (model.OrderId != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26064));
-				builder3.Append(model.OrderId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(26064));
+				builder3.Append(model.OrderId + StringTable.Get(2546));
 			}
 			if (model.OperDate != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26084));
-				builder3.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2610) + model.OperDate + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder2.Append(StringTable.Get(26084));
+				builder3.Append(StringTable.Get(2610) + model.OperDate + StringTable.Get(2616));
 			}
 			if (model.IsUpload != null)
 			{
-				builder2.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(17560));
-				builder3.Append(model.IsUpload + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder2.Append(StringTable.Get(17560));
+				builder3.Append(model.IsUpload + StringTable.Get(2546));
 			}
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26106));
+			builder.Append(StringTable.Get(26106));
 			builder.Append(builder2.ToString().Remove(builder2.Length - 1));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2794));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2800));
+			builder.Append(StringTable.Get(2794));
+			builder.Append(StringTable.Get(2800));
 			builder.Append(builder3.ToString().Remove(builder3.Length - 1));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2794));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(17680));
+			builder.Append(StringTable.Get(2794));
+			builder.Append(StringTable.Get(17680));
 			object single = DbHelperSQLite.GetSingle(builder.ToString());
 			if (single == null)
 			{
@@ -159,134 +159,134 @@ namespace PosClient.Common.DB.DAL
 		public bool Update(PosClient.Common.DB.Model.OffPayFlows model)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26158));
+			builder.Append(StringTable.Get(26158));
 			if (model.SellerId != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2856) + model.SellerId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(2856) + model.SellerId + StringTable.Get(2546));
 			}
 			if (model.ShopId != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2914) + model.ShopId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(2914) + model.ShopId + StringTable.Get(2546));
 			}
 			if (model.RowNo != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(21748) + model.RowNo + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(21748) + model.RowNo + StringTable.Get(2546));
 			}
 			if (model.PayFlag != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26208) + model.PayFlag + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26208) + model.PayFlag + StringTable.Get(2546));
 			}
 			if (model.PaymentId != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26228) + model.PaymentId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26228) + model.PaymentId + StringTable.Get(2546));
 			}
 			if (model.PaymentCode != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26252) + EscapeSql(model.PaymentCode) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26252) + EscapeSql(model.PaymentCode) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26282));
+				builder.Append(StringTable.Get(26282));
 			}
 			if (model.PaymentName != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26324) + EscapeSql(model.PaymentName) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26324) + EscapeSql(model.PaymentName) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26354));
+				builder.Append(StringTable.Get(26354));
 			}
 			if (model.CurrencyId != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26396) + model.CurrencyId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26396) + model.CurrencyId + StringTable.Get(2546));
 			}
 			if (model.CurrencyCode != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26422) + EscapeSql(model.CurrencyCode) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26422) + EscapeSql(model.CurrencyCode) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26454));
+				builder.Append(StringTable.Get(26454));
 			}
 			if (model.CurrencyName != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26498) + EscapeSql(model.CurrencyName) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26498) + EscapeSql(model.CurrencyName) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26530));
+				builder.Append(StringTable.Get(26530));
 			}
 			if (model.CurrencyRate != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26574) + model.CurrencyRate + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26574) + model.CurrencyRate + StringTable.Get(2546));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26604));
+				builder.Append(StringTable.Get(26604));
 			}
 			if (model.PayAmt != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26648) + model.PayAmt + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26648) + model.PayAmt + StringTable.Get(2546));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26666));
+				builder.Append(StringTable.Get(26666));
 			}
 			if (model.PayScore != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26698) + model.PayScore + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26698) + model.PayScore + StringTable.Get(2546));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26720));
+				builder.Append(StringTable.Get(26720));
 			}
 			if (model.PayCardNo != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26756) + EscapeSql(model.PayCardNo) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26756) + EscapeSql(model.PayCardNo) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26782));
+				builder.Append(StringTable.Get(26782));
 			}
 			if (model.ChgAmount != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26820) + model.ChgAmount + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26820) + model.ChgAmount + StringTable.Get(2546));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26844));
+				builder.Append(StringTable.Get(26844));
 			}
 			if (model.Memo != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26882) + EscapeSql(model.Memo) + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26882) + EscapeSql(model.Memo) + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26898));
+				builder.Append(StringTable.Get(26898));
 			}
 			if (model.OrderId != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26926) + model.OrderId + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(26926) + model.OrderId + StringTable.Get(2546));
 			}
 			if (model.OperDate != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26946) + model.OperDate + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2616));
+				builder.Append(StringTable.Get(26946) + model.OperDate + StringTable.Get(2616));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(26970));
+				builder.Append(StringTable.Get(26970));
 			}
 			if (model.IsUpload != null)
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(18938) + model.IsUpload + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+				builder.Append(StringTable.Get(18938) + model.IsUpload + StringTable.Get(2546));
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(18960));
+				builder.Append(StringTable.Get(18960));
 			}
-			int startIndex = builder.ToString().LastIndexOf(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2546));
+			int startIndex = builder.ToString().LastIndexOf(StringTable.Get(2546));
 			builder.Remove(startIndex, 1);
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6430) + model.Id);
+			builder.Append(StringTable.Get(6430) + model.Id);
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
@@ -294,8 +294,8 @@ namespace PosClient.Common.DB.DAL
 		public bool Delete(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27006));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6430) + Id);
+			builder.Append(StringTable.Get(27006));
+			builder.Append(StringTable.Get(6430) + Id);
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
@@ -313,8 +313,8 @@ namespace PosClient.Common.DB.DAL
 				}
 			}
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27006));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6666) + Idlist + y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3458));
+			builder.Append(StringTable.Get(27006));
+			builder.Append(StringTable.Get(6666) + Idlist + StringTable.Get(3458));
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
@@ -322,10 +322,10 @@ namespace PosClient.Common.DB.DAL
 		public PosClient.Common.DB.Model.OffPayFlows GetModel(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3468));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27058));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27432));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6430) + Id);
+			builder.Append(StringTable.Get(3468));
+			builder.Append(StringTable.Get(27058));
+			builder.Append(StringTable.Get(27432));
+			builder.Append(StringTable.Get(6430) + Id);
 			PosClient.Common.DB.Model.OffPayFlows row = new PosClient.Common.DB.Model.OffPayFlows();
 			DataSet set = DbHelperSQLite.Query(builder.ToString());
 			if (set.Tables[0].Rows.Count > 0)
@@ -341,85 +341,85 @@ namespace PosClient.Common.DB.DAL
 			PosClient.Common.DB.Model.OffPayFlows flows = new PosClient.Common.DB.Model.OffPayFlows();
 			if (row != null)
 			{
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6320)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6320)].ToString() != ""))
+				if ((row[StringTable.Get(6320)] != null) && (row[StringTable.Get(6320)].ToString() != ""))
 				{
-					flows.Id = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6320)].ToString());
+					flows.Id = int.Parse(row[StringTable.Get(6320)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3680)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3680)].ToString() != ""))
+				if ((row[StringTable.Get(3680)] != null) && (row[StringTable.Get(3680)].ToString() != ""))
 				{
-					flows.SellerId = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3680)].ToString());
+					flows.SellerId = int.Parse(row[StringTable.Get(3680)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3700)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3700)].ToString() != ""))
+				if ((row[StringTable.Get(3700)] != null) && (row[StringTable.Get(3700)].ToString() != ""))
 				{
-					flows.ShopId = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(3700)].ToString());
+					flows.ShopId = int.Parse(row[StringTable.Get(3700)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2052)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2052)].ToString() != ""))
+				if ((row[StringTable.Get(2052)] != null) && (row[StringTable.Get(2052)].ToString() != ""))
 				{
-					flows.RowNo = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(2052)].ToString());
+					flows.RowNo = int.Parse(row[StringTable.Get(2052)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27472)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27472)].ToString() != ""))
+				if ((row[StringTable.Get(27472)] != null) && (row[StringTable.Get(27472)].ToString() != ""))
 				{
-					flows.PayFlag = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27472)].ToString());
+					flows.PayFlag = int.Parse(row[StringTable.Get(27472)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27490)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27490)].ToString() != ""))
+				if ((row[StringTable.Get(27490)] != null) && (row[StringTable.Get(27490)].ToString() != ""))
 				{
-					flows.PaymentId = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27490)].ToString());
+					flows.PaymentId = int.Parse(row[StringTable.Get(27490)].ToString());
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27512)] != null)
+				if (row[StringTable.Get(27512)] != null)
 				{
-					flows.PaymentCode = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27512)].ToString();
+					flows.PaymentCode = row[StringTable.Get(27512)].ToString();
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27538)] != null)
+				if (row[StringTable.Get(27538)] != null)
 				{
-					flows.PaymentName = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27538)].ToString();
+					flows.PaymentName = row[StringTable.Get(27538)].ToString();
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27564)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27564)].ToString() != ""))
+				if ((row[StringTable.Get(27564)] != null) && (row[StringTable.Get(27564)].ToString() != ""))
 				{
-					flows.CurrencyId = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27564)].ToString());
+					flows.CurrencyId = int.Parse(row[StringTable.Get(27564)].ToString());
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27588)] != null)
+				if (row[StringTable.Get(27588)] != null)
 				{
-					flows.CurrencyCode = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27588)].ToString();
+					flows.CurrencyCode = row[StringTable.Get(27588)].ToString();
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27616)] != null)
+				if (row[StringTable.Get(27616)] != null)
 				{
-					flows.CurrencyName = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27616)].ToString();
+					flows.CurrencyName = row[StringTable.Get(27616)].ToString();
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27644)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27644)].ToString() != ""))
+				if ((row[StringTable.Get(27644)] != null) && (row[StringTable.Get(27644)].ToString() != ""))
 				{
-					flows.CurrencyRate = new decimal?(decimal.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27644)].ToString()));
+					flows.CurrencyRate = new decimal?(decimal.Parse(row[StringTable.Get(27644)].ToString()));
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27672)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27672)].ToString() != ""))
+				if ((row[StringTable.Get(27672)] != null) && (row[StringTable.Get(27672)].ToString() != ""))
 				{
-					flows.PayAmt = new decimal?(decimal.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27672)].ToString()));
+					flows.PayAmt = new decimal?(decimal.Parse(row[StringTable.Get(27672)].ToString()));
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27688)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27688)].ToString() != ""))
+				if ((row[StringTable.Get(27688)] != null) && (row[StringTable.Get(27688)].ToString() != ""))
 				{
-					flows.PayScore = new int?(int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27688)].ToString()));
+					flows.PayScore = new int?(int.Parse(row[StringTable.Get(27688)].ToString()));
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27708)] != null)
+				if (row[StringTable.Get(27708)] != null)
 				{
-					flows.PayCardNo = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27708)].ToString();
+					flows.PayCardNo = row[StringTable.Get(27708)].ToString();
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27730)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27730)].ToString() != ""))
+				if ((row[StringTable.Get(27730)] != null) && (row[StringTable.Get(27730)].ToString() != ""))
 				{
-					flows.ChgAmount = new decimal?(decimal.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27730)].ToString()));
+					flows.ChgAmount = new decimal?(decimal.Parse(row[StringTable.Get(27730)].ToString()));
 				}
-				if (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27752)] != null)
+				if (row[StringTable.Get(27752)] != null)
 				{
-					flows.Memo = row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27752)].ToString();
+					flows.Memo = row[StringTable.Get(27752)].ToString();
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27764)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27764)].ToString() != ""))
+				if ((row[StringTable.Get(27764)] != null) && (row[StringTable.Get(27764)].ToString() != ""))
 				{
-					flows.OrderId = int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27764)].ToString());
+					flows.OrderId = int.Parse(row[StringTable.Get(27764)].ToString());
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27782)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27782)].ToString() != ""))
+				if ((row[StringTable.Get(27782)] != null) && (row[StringTable.Get(27782)].ToString() != ""))
 				{
-					flows.OperDate = new DateTime?(DateTime.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27782)].ToString()));
+					flows.OperDate = new DateTime?(DateTime.Parse(row[StringTable.Get(27782)].ToString()));
 				}
-				if ((row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(20184)] != null) && (row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(20184)].ToString() != ""))
+				if ((row[StringTable.Get(20184)] != null) && (row[StringTable.Get(20184)].ToString() != ""))
 				{
-					flows.IsUpload = new int?(int.Parse(row[y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(20184)].ToString()));
+					flows.IsUpload = new int?(int.Parse(row[StringTable.Get(20184)].ToString()));
 				}
 			}
 			return flows;
@@ -429,11 +429,11 @@ namespace PosClient.Common.DB.DAL
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(27802));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(28188));
+			builder.Append(StringTable.Get(27802));
+			builder.Append(StringTable.Get(28188));
 			if (strWhere.Trim() != "")
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4056) + strWhere);
+				builder.Append(StringTable.Get(4056) + strWhere);
 			}
 			return DbHelperSQLite.Query(builder.ToString());
 		}
@@ -442,10 +442,10 @@ namespace PosClient.Common.DB.DAL
 		public int GetRecordCount(string strWhere)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(28228));
+			builder.Append(StringTable.Get(28228));
 			if (strWhere.Trim() != "")
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4056) + strWhere);
+				builder.Append(StringTable.Get(4056) + strWhere);
 			}
 			object single = DbHelperSQLite.GetSingle(builder.ToString());
 			if (single == null)
@@ -459,23 +459,23 @@ namespace PosClient.Common.DB.DAL
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4128));
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4164));
+			builder.Append(StringTable.Get(4128));
+			builder.Append(StringTable.Get(4164));
 			if (!string.IsNullOrEmpty(orderby.Trim()))
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4222) + orderby);
+				builder.Append(StringTable.Get(4222) + orderby);
 			}
 			else
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(6976));
+				builder.Append(StringTable.Get(6976));
 			}
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(28298));
+			builder.Append(StringTable.Get(28298));
 			if (!string.IsNullOrEmpty(strWhere.Trim()))
 			{
-				builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4346) + strWhere);
+				builder.Append(StringTable.Get(4346) + strWhere);
 			}
-			builder.Append(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4364));
-			builder.AppendFormat(y40iydjRXS1exnc0hE.Sg70VMW8pqpsXRMj8Y.CVils2rM1I(4378), startIndex, endIndex);
+			builder.Append(StringTable.Get(4364));
+			builder.AppendFormat(StringTable.Get(4378), startIndex, endIndex);
 			return DbHelperSQLite.Query(builder.ToString());
 		}
 	}

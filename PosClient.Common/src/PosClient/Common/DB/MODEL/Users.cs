@@ -274,7 +274,7 @@ namespace PosClient.Common.DB.Model
 				_isCheck = value;
 				// IsCheck is the only property that raises PropertyChanged. Changes to the other
 				// properties do not refresh bound controls.
-				OnNotifyPropertyChanged(StringResources.Get(64));
+				OnNotifyPropertyChanged(StringTable.Get(64));
 			}
 		}
 
