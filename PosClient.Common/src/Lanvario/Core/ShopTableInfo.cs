@@ -1,7 +1,6 @@
 using SqlSugar;
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 namespace Lanvario.Core
 {
 	/// <summary>
@@ -15,7 +14,6 @@ namespace Lanvario.Core
 
 		private bool isCheck;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
         protected void OnNotifyPropertyChanged(string strPropertyName)
         {
             // The null check skips raising when no view has subscribed yet.
@@ -53,12 +51,10 @@ namespace Lanvario.Core
 		[SugarColumn(IsIgnore = true)]
 		public bool IsCheck
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.isCheck;
             }
-			[MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.isCheck = value;

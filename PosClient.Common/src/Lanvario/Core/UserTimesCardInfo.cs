@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace Lanvario.Core;
 #pragma warning disable 1591
@@ -17,7 +16,6 @@ public class UserTimesCardInfo : INotifyPropertyChanged
 
  public event PropertyChangedEventHandler PropertyChanged;
 
- [MethodImpl(MethodImplOptions.NoInlining)]
  protected void OnNotifyPropertyChanged(string strPropertyName)
  {
   // Copying the handler to a local before the null check means a subscriber removed on another
@@ -32,196 +30,148 @@ public class UserTimesCardInfo : INotifyPropertyChanged
 
  public int TimesCardId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int SkuId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string SkuNo
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string SkuName
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int TimesCardItemId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string TimesCardItemName
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string Code
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int ProductId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string ProductNo
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string ProductName
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public decimal SalePrice
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int UserId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string UserName
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string Mobile
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int SellerId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int SumNum
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int RemainNum
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public decimal PayMoney
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string Remark
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public int ShopId
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public string ShopName
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public DateTime AddTime
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public DateTime EndTime
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get;
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set;
  }
 
  public bool IsCheck
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get
   {
    return isCheck;
   }
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set
   {
    isCheck = value;
@@ -233,12 +183,10 @@ public class UserTimesCardInfo : INotifyPropertyChanged
 
  public int RetreatTimes
  {
-  [MethodImpl(MethodImplOptions.NoInlining)]
   get
   {
    return retreatTimes;
   }
-  [MethodImpl(MethodImplOptions.NoInlining)]
   set
   {
    // Any int is stored as is; nothing here keeps the refund count within RemainNum or above zero.
@@ -250,7 +198,6 @@ public class UserTimesCardInfo : INotifyPropertyChanged
   }
  }
 
- [MethodImpl(MethodImplOptions.NoInlining)]
  public UserTimesCardInfo()
  {
   this.TimesCardId = 0;

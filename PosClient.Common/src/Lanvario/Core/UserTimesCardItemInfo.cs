@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Lanvario.Core
 {
@@ -15,66 +13,47 @@ namespace Lanvario.Core
     public class UserTimesCardItemInfo : INotifyPropertyChanged
     {
         /// <summary>
-        /// Hidden from the debugger view; the subscriber list is reached only through the
-        /// PropertyChanged event accessors.
+        /// The subscriber list is reached only through the PropertyChanged event accessors.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private PropertyChangedEventHandler propertyChanged;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int timesCardItemId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string timesCardItemName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int sellerId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int shopId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string shopName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string skuNo;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string code;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int productId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string productNo;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string productName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int num;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal money;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int mode;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int days;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime dayStartTime;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime dayEndTime;
 
         /// <summary>
-        /// Selection flag for the screen; it is not hidden from the debugger like the other fields.
+        /// Selection flag for the screen.
         /// </summary>
         private bool isCheck;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void OnNotifyPropertyChanged(string strPropertyName)//弹出事件，发布需要修改的对象  
         {
             // The null check covers the case with no subscribers. The field is read twice, so a
@@ -88,7 +67,6 @@ namespace Lanvario.Core
 
         public event PropertyChangedEventHandler PropertyChanged
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
                 PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
@@ -104,7 +82,6 @@ namespace Lanvario.Core
                 }
                 while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
                 PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
@@ -123,12 +100,10 @@ namespace Lanvario.Core
 
         public int TimesCardItemId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.timesCardItemId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.timesCardItemId = value;
@@ -137,12 +112,10 @@ namespace Lanvario.Core
 
         public string TimesCardItemName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.timesCardItemName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.timesCardItemName = value;
@@ -151,12 +124,10 @@ namespace Lanvario.Core
 
         public int SellerId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.sellerId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.sellerId = value;
@@ -165,12 +136,10 @@ namespace Lanvario.Core
 
         public int ShopId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.shopId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.shopId = value;
@@ -179,12 +148,10 @@ namespace Lanvario.Core
 
         public string ShopName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.shopName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.shopName = value;
@@ -193,12 +160,10 @@ namespace Lanvario.Core
 
         public string SkuNo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.skuNo;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.skuNo = value;
@@ -207,12 +172,10 @@ namespace Lanvario.Core
 
         public string Code
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.code;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.code = value;
@@ -221,12 +184,10 @@ namespace Lanvario.Core
 
         public int ProductId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.productId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.productId = value;
@@ -235,12 +196,10 @@ namespace Lanvario.Core
 
         public string ProductNo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.productNo;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.productNo = value;
@@ -249,12 +208,10 @@ namespace Lanvario.Core
 
         public string ProductName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.productName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.productName = value;
@@ -266,12 +223,10 @@ namespace Lanvario.Core
         /// </summary>
         public int Num
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.num;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.num = value;
@@ -283,12 +238,10 @@ namespace Lanvario.Core
         /// </summary>
         public decimal Money
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.money;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.money = value;
@@ -297,12 +250,10 @@ namespace Lanvario.Core
 
         public int Mode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.mode;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.mode = value;
@@ -311,12 +262,10 @@ namespace Lanvario.Core
 
         public int Days
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.days;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.days = value;
@@ -325,12 +274,10 @@ namespace Lanvario.Core
 
         public DateTime DayStartTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.dayStartTime;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.dayStartTime = value;
@@ -339,12 +286,10 @@ namespace Lanvario.Core
 
         public DateTime DayEndTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.dayEndTime;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.dayEndTime = value;
@@ -353,12 +298,10 @@ namespace Lanvario.Core
 
         public bool IsCheck
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.isCheck;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 // Only IsCheck raises PropertyChanged; every other property sets its field
@@ -375,7 +318,6 @@ namespace Lanvario.Core
         /// Defaults keep every string non-null (empty) and every number zero, so code reading a
         /// freshly built item does not need null checks on text fields.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public UserTimesCardItemInfo()
         {
             this.timesCardItemName = "";

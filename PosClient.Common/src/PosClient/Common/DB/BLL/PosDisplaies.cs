@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Maticsoft.Common;
 using PosClient.Common.DB.Model;
@@ -19,7 +18,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosDisplaies()
 		{
 		}
@@ -29,7 +27,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到最大ID
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return dal.GetMaxId();
@@ -38,7 +35,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(int Id)
 		{
 			return dal.Exists(Id);
@@ -47,7 +43,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int  Add(PosClient.Common.DB.Model.PosDisplaies model)
 		{
 			return dal.Add(model);
@@ -55,7 +50,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.PosDisplaies model)
 		{
 			return dal.Update(model);
@@ -64,7 +58,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Delete(int Id)
 		{
 			return dal.Delete(Id);
@@ -72,7 +65,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 批量删除数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DeleteList(string Idlist )
 		{
 			// Always returns false and deletes nothing, whatever list is passed.
@@ -83,7 +75,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.PosDisplaies GetModel(int Id)
 		{
 			return dal.GetModel(Id);
@@ -92,7 +83,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体，从缓存中
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.PosDisplaies GetModelByCache(int Id)
 		{
 			// One cache entry per record id, e.g. id 7 is stored under "PosDisplaiesModel-7"; the
@@ -126,7 +116,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			return dal.GetList(strWhere);
@@ -134,7 +123,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.PosDisplaies> GetModelList(string strWhere)
 		{
 			DataSet ds = dal.GetList(strWhere);
@@ -145,7 +133,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.PosDisplaies> DataTableToList(DataTable dt)
 		{
 			List<PosClient.Common.DB.Model.PosDisplaies> modelList = new List<PosClient.Common.DB.Model.PosDisplaies>();
@@ -170,7 +157,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetAllList()
 		{
 			// An empty condition is passed to mean no filter, so this returns every row.
@@ -180,7 +166,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			return dal.GetRecordCount(strWhere);
@@ -188,7 +173,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 分页获取数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			// The index range and its bounds are interpreted by the data layer.

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Maticsoft.Common;
 using PosClient.Common.DB.Model;
@@ -18,7 +17,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosFlows()
 		{
 		}
@@ -28,7 +26,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到最大ID
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return dal.GetMaxId();
@@ -37,7 +34,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(int Id)
 		{
 			return dal.Exists(Id);
@@ -46,7 +42,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int  Add(PosClient.Common.DB.Model.PosFlows model)
 		{
 			return dal.Add(model);
@@ -54,7 +49,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.PosFlows model)
 		{
 			return dal.Update(model);
@@ -63,7 +57,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Delete(int Id)
 		{
 			return dal.Delete(Id);
@@ -71,7 +64,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 批量删除数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DeleteList(string Idlist )
 		{
 			// Always returns false and removes no flow records, whatever id list is given.
@@ -82,7 +74,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.PosFlows GetModel(int Id)
 		{
 			return dal.GetModel(Id);
@@ -91,7 +82,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体，从缓存中
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.PosFlows GetModelByCache(int Id)
 		{
 			// Cache key per flow id, e.g. id 12 becomes "PosFlowsModel-12", separate from the
@@ -125,7 +115,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			return dal.GetList(strWhere);
@@ -133,7 +122,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.PosFlows> GetModelList(string strWhere)
 		{
 			DataSet ds = dal.GetList(strWhere);
@@ -143,7 +131,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.PosFlows> DataTableToList(DataTable dt)
 		{
 			List<PosClient.Common.DB.Model.PosFlows> modelList = new List<PosClient.Common.DB.Model.PosFlows>();
@@ -168,7 +155,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetAllList()
 		{
 			// The empty condition is taken as no filter.
@@ -178,7 +164,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			return dal.GetRecordCount(strWhere);
@@ -186,7 +171,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 分页获取数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			return dal.GetListByPage(strWhere, orderby, startIndex, endIndex);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Maticsoft.Common;
 using PosClient.Common.DB.Model;
@@ -18,7 +17,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ProductSku()
 		{
 		}
@@ -28,7 +26,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到最大ID
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return dal.GetMaxId();
@@ -37,7 +34,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(int SkuId)
 		{
 			return dal.Exists(SkuId);
@@ -46,7 +42,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int  Add(PosClient.Common.DB.Model.ProductSku model)
 		{
 			return dal.Add(model);
@@ -54,7 +49,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.ProductSku model)
 		{
 			return dal.Update(model);
@@ -63,7 +57,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Delete(int SkuId)
 		{
 			return dal.Delete(SkuId);
@@ -71,7 +64,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 批量删除数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DeleteList(string SkuIdlist )
 		{
 			// The SKU id list string is passed through untouched; its format is defined by the
@@ -83,7 +75,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.ProductSku GetModel(int SkuId)
 		{
 			return dal.GetModel(SkuId);
@@ -92,7 +83,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体，从缓存中
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.ProductSku GetModelByCache(int SkuId)
 		{
 			// Cache key per SKU id, e.g. id 42 becomes "ProductSkuModel-42", distinct from the
@@ -126,7 +116,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			return dal.GetList(strWhere);
@@ -134,7 +123,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.ProductSku> GetModelList(string strWhere)
 		{
 			DataSet ds = dal.GetList(strWhere);
@@ -144,7 +132,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.ProductSku> DataTableToList(DataTable dt)
 		{
 			List<PosClient.Common.DB.Model.ProductSku> modelList = new List<PosClient.Common.DB.Model.ProductSku>();
@@ -168,7 +155,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetAllList()
 		{
 			// Passes an empty condition, which is taken as no filter.
@@ -178,7 +164,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			return dal.GetRecordCount(strWhere);
@@ -186,7 +171,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 分页获取数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			return dal.GetListByPage(strWhere, orderby, startIndex, endIndex);

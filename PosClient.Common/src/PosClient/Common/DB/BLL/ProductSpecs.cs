@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Maticsoft.Common;
 using PosClient.Common.DB.Model;
@@ -18,7 +17,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ProductSpecs()
 		{
 		}
@@ -28,7 +26,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到最大ID
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return dal.GetMaxId();
@@ -37,7 +34,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(int ProductSpecId)
 		{
 			return dal.Exists(ProductSpecId);
@@ -46,7 +42,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int  Add(PosClient.Common.DB.Model.ProductSpecs model)
 		{
 			return dal.Add(model);
@@ -54,7 +49,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.ProductSpecs model)
 		{
 			return dal.Update(model);
@@ -63,7 +57,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Delete(int ProductSpecId)
 		{
 			return dal.Delete(ProductSpecId);
@@ -71,7 +64,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 批量删除数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DeleteList(string ProductSpecIdlist )
 		{
 			// The spec id list goes to the data layer as is; no validation happens here.
@@ -82,7 +74,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.ProductSpecs GetModel(int ProductSpecId)
 		{
 			return dal.GetModel(ProductSpecId);
@@ -91,7 +82,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体，从缓存中
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.ProductSpecs GetModelByCache(int ProductSpecId)
 		{
 			// Cache key per spec id, e.g. id 9 becomes "ProductSpecsModel-9"; the prefix keeps
@@ -126,7 +116,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			return dal.GetList(strWhere);
@@ -134,7 +123,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.ProductSpecs> GetModelList(string strWhere)
 		{
 			DataSet ds = dal.GetList(strWhere);
@@ -144,7 +132,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.ProductSpecs> DataTableToList(DataTable dt)
 		{
 			List<PosClient.Common.DB.Model.ProductSpecs> modelList = new List<PosClient.Common.DB.Model.ProductSpecs>();
@@ -169,7 +156,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetAllList()
 		{
 			// An empty condition returns every spec.
@@ -179,7 +165,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			return dal.GetRecordCount(strWhere);
@@ -187,7 +172,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 分页获取数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			return dal.GetListByPage(strWhere, orderby, startIndex, endIndex);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Maticsoft.Common;
 using PosClient.Common.DB.Model;
@@ -19,7 +18,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Products()
 		{
 		}
@@ -29,7 +27,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到最大ID
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return dal.GetMaxId();
@@ -38,7 +35,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(int ProductId)
 		{
 			return dal.Exists(ProductId);
@@ -47,7 +43,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int  Add(PosClient.Common.DB.Model.Products model)
 		{
 			return dal.Add(model);
@@ -55,7 +50,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.Products model)
 		{
 			return dal.Update(model);
@@ -64,7 +58,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Delete(int ProductId)
 		{
 			return dal.Delete(ProductId);
@@ -72,7 +65,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 批量删除数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DeleteList(string ProductIdlist )
 		{
 			// The id list is handed to the data layer as given, with no parsing or checking here.
@@ -83,7 +75,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.Products GetModel(int ProductId)
 		{
 			return dal.GetModel(ProductId);
@@ -92,7 +83,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体，从缓存中
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.Products GetModelByCache(int ProductId)
 		{
 			// Cache key per product id, e.g. id 3 becomes "ProductsModel-3"; other tables use
@@ -125,7 +115,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			return dal.GetList(strWhere);
@@ -133,7 +122,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.Products> GetModelList(string strWhere)
 		{
 			DataSet ds = dal.GetList(strWhere);
@@ -143,7 +131,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<PosClient.Common.DB.Model.Products> DataTableToList(DataTable dt)
 		{
 			List<PosClient.Common.DB.Model.Products> modelList = new List<PosClient.Common.DB.Model.Products>();
@@ -167,7 +154,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetAllList()
 		{
 			// An empty condition selects all products.
@@ -177,7 +163,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			return dal.GetRecordCount(strWhere);
@@ -185,7 +170,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 分页获取数据列表
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			return dal.GetListByPage(strWhere, orderby, startIndex, endIndex);

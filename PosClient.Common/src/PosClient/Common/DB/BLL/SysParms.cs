@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace PosClient.Common.DB.BLL
 {
 	/// <summary>
@@ -11,7 +10,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.SysParms model)
 		{
 			return dal.Update(model);
@@ -20,7 +18,6 @@ namespace PosClient.Common.DB.BLL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.SysParms GetModel(int SellerId, string KeyId)
 		{
 			return dal.GetModel(SellerId, KeyId);

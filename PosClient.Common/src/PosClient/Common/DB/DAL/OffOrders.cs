@@ -3,23 +3,19 @@ namespace PosClient.Common.DB.DAL
     using Maticsoft.DBUtility;
     using System;
     using System.Data;
-    using System.Runtime.CompilerServices;
     using System.Text;
 
     public class OffOrders
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public OffOrders()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetMaxId()
         {
             return DbHelperSQLite.GetMaxID("Id", "OffOrders");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Exists(int Id)
         {
             StringBuilder builder = new StringBuilder();
@@ -28,7 +24,6 @@ namespace PosClient.Common.DB.DAL
             return DbHelperSQLite.Exists(builder.ToString());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int Add(PosClient.Common.DB.Model.OffOrders model)
         {
             StringBuilder builder3 = new StringBuilder();
@@ -174,7 +169,6 @@ namespace PosClient.Common.DB.DAL
             return System.Convert.ToInt32(obj2);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update(PosClient.Common.DB.Model.OffOrders model)
         {
             StringBuilder builder = new StringBuilder();
@@ -378,7 +372,6 @@ namespace PosClient.Common.DB.DAL
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Delete(int Id)
         {
             StringBuilder builder = new StringBuilder();
@@ -391,7 +384,6 @@ namespace PosClient.Common.DB.DAL
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool DeleteList(string Idlist)
         {
             StringBuilder builder = new StringBuilder();
@@ -404,7 +396,6 @@ namespace PosClient.Common.DB.DAL
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public PosClient.Common.DB.Model.OffOrders GetModel(int Id)
         {
             StringBuilder builder = new StringBuilder();
@@ -420,7 +411,6 @@ namespace PosClient.Common.DB.DAL
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public PosClient.Common.DB.Model.OffOrders DataRowToModel(DataRow row)
         {
             PosClient.Common.DB.Model.OffOrders model = new PosClient.Common.DB.Model.OffOrders();
@@ -546,7 +536,6 @@ namespace PosClient.Common.DB.DAL
             return model;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Data.DataSet GetList(string strWhere)
         {
             StringBuilder builder = new StringBuilder();
@@ -559,7 +548,6 @@ namespace PosClient.Common.DB.DAL
             return DbHelperSQLite.Query(builder.ToString());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetRecordCount(string strWhere)
         {
             StringBuilder builder = new StringBuilder();
@@ -576,7 +564,6 @@ namespace PosClient.Common.DB.DAL
             return System.Convert.ToInt32(single);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Data.DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
         {
             StringBuilder builder = new StringBuilder();

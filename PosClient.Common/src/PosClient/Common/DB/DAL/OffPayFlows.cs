@@ -7,13 +7,11 @@ namespace PosClient.Common.DB.DAL
 
 	public class OffPayFlows
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public OffPayFlows()
 		{
 			vuR7PKFbN4QlyJoR8e.mkqDQEBloW8RVuwuhX.smZgyZAzMNgmn();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static OffPayFlows()
 		{
 			tACmJjXd4YfiUtdP6W.AJmNgc5viXMMsZhuq2.kLjw4iIsCLsZtxc4lksN0j();
@@ -24,13 +22,11 @@ namespace PosClient.Common.DB.DAL
 			return value.Replace("'", "''");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int GetMaxId()
 		{
 			return DbHelperSQLite.GetMaxID(StringTable.Get(6320), StringTable.Get(25652));
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Exists(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -39,7 +35,6 @@ namespace PosClient.Common.DB.DAL
 			return DbHelperSQLite.Exists(builder.ToString());
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int Add(PosClient.Common.DB.Model.OffPayFlows model)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -155,7 +150,6 @@ namespace PosClient.Common.DB.DAL
 			return Convert.ToInt32(single);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Update(PosClient.Common.DB.Model.OffPayFlows model)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -290,7 +284,6 @@ namespace PosClient.Common.DB.DAL
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Delete(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -299,7 +292,6 @@ namespace PosClient.Common.DB.DAL
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool DeleteList(string Idlist)
 		{
 			if (Idlist != null)
@@ -318,7 +310,6 @@ namespace PosClient.Common.DB.DAL
 			return (DbHelperSQLite.ExecuteSql(builder.ToString()) > 0);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.OffPayFlows GetModel(int Id)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -335,7 +326,6 @@ namespace PosClient.Common.DB.DAL
 			return null;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public PosClient.Common.DB.Model.OffPayFlows DataRowToModel(DataRow row)
 		{
 			PosClient.Common.DB.Model.OffPayFlows flows = new PosClient.Common.DB.Model.OffPayFlows();
@@ -425,7 +415,6 @@ namespace PosClient.Common.DB.DAL
 			return flows;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -438,7 +427,6 @@ namespace PosClient.Common.DB.DAL
 			return DbHelperSQLite.Query(builder.ToString());
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int GetRecordCount(string strWhere)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -455,7 +443,6 @@ namespace PosClient.Common.DB.DAL
 			return Convert.ToInt32(single);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)
 		{
 			StringBuilder builder = new StringBuilder();

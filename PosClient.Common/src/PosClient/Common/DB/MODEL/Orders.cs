@@ -3,7 +3,6 @@ using PosClient.Common.Static;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using SqlSugar;
 
 namespace PosClient.Common.DB.Model
@@ -29,13 +28,10 @@ namespace PosClient.Common.DB.Model
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _OrderDateTime;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _OrderType;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal _Netreceipts;
 
         /// <summary>
@@ -53,7 +49,6 @@ namespace PosClient.Common.DB.Model
             }
         }
         
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal _Givechange;
 
         /// <summary>
@@ -393,19 +388,14 @@ namespace PosClient.Common.DB.Model
 
 
         //======报表参照餐饮业用法=========
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _OrderAreaId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _OrderTableId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _PeopleNum;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Remark;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _SaleUserId;
 
         public int AreaId

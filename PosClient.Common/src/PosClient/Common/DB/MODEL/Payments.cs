@@ -1,7 +1,5 @@
 using System;
 
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using SqlSugar;
 
 
@@ -15,40 +13,28 @@ namespace PosClient.Common.DB.Model
     [Serializable, SugarTable("Payments")]
     public class Payments
     {
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _paymentId;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _sellerId;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _payCode;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _payName;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _logo;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _currencyId;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _currencyCode;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _currencyName;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal _currencyRate;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _paymentType;
 
-        [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _orders;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Payments()
         {
             // A PaymentId of zero marks a method not yet given an id; the class sets no
@@ -71,73 +57,57 @@ namespace PosClient.Common.DB.Model
 
         public int PaymentId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _paymentId;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _paymentId = value;
         }
 
         public int SellerId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _sellerId;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _sellerId = value;
         }
 
         public string PayCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _payCode;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _payCode = value;
         }
 
         public string PayName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _payName;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _payName = value;
         }
 
         public string Logo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _logo;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _logo = value;
         }
 
         public int CurrencyId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _currencyId;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _currencyId = value;
         }
 
         public string CurrencyCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _currencyCode;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _currencyCode = value;
         }
 
         public string CurrencyName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _currencyName;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _currencyName = value;
         }
 
@@ -147,10 +117,8 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public decimal CurrencyRate
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _currencyRate;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _currencyRate = value;
         }
 
@@ -160,10 +128,8 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public int PaymentType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _paymentType;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _paymentType = value;
         }
 
@@ -174,10 +140,8 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public int Orders
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => _orders;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => _orders = value;
         }
     }

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System;
 
 namespace PosClient.Common.DB.Model
@@ -14,104 +12,68 @@ namespace PosClient.Common.DB.Model
     [Serializable]
     public class UserDepositInfo : INotifyPropertyChanged
     {
-        /// <summary>
-        /// Hidden from the debugger's variable view, so only the public properties appear when
-        /// inspecting a record. This is the same for every backing field below.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int itemId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int sellerId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int shopId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string shopName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int userId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string userName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int orderId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string orderSN;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int productId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int skuId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string productNo;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string productName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string skuName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string picUrl;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string code;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int vendorId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int cateId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int brandId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int unitId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string unitName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal salePrice;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal vipPrice;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal purcPrice;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal quantity;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int saleUserId;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string saleUserName;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime addTime;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string memo;
 
         public int ItemId
         {
-            // NoInlining keeps each accessor as its own call, so it appears in stack traces and
-            // profiler output and can take a breakpoint. All accessors in this class carry it.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return itemId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 itemId = value;
@@ -124,12 +86,10 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public int SellerId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return sellerId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 sellerId = value;
@@ -138,12 +98,10 @@ namespace PosClient.Common.DB.Model
 
         public int ShopId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return shopId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 shopId = value;
@@ -157,12 +115,10 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public string ShopName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return shopName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 shopName = value;
@@ -171,12 +127,10 @@ namespace PosClient.Common.DB.Model
 
         public int UserId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return userId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 userId = value;
@@ -185,12 +139,10 @@ namespace PosClient.Common.DB.Model
 
         public string UserName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return userName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 userName = value;
@@ -199,12 +151,10 @@ namespace PosClient.Common.DB.Model
 
         public int OrderId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return orderId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 orderId = value;
@@ -213,12 +163,10 @@ namespace PosClient.Common.DB.Model
 
         public string OrderSN
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return orderSN;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 orderSN = value;
@@ -227,12 +175,10 @@ namespace PosClient.Common.DB.Model
 
         public int ProductId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return productId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 productId = value;
@@ -241,12 +187,10 @@ namespace PosClient.Common.DB.Model
 
         public int SkuId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return skuId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 skuId = value;
@@ -255,12 +199,10 @@ namespace PosClient.Common.DB.Model
 
         public string ProductNo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return productNo;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 productNo = value;
@@ -269,12 +211,10 @@ namespace PosClient.Common.DB.Model
 
         public string ProductName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return productName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 productName = value;
@@ -283,12 +223,10 @@ namespace PosClient.Common.DB.Model
 
         public string SkuName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return skuName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 skuName = value;
@@ -297,12 +235,10 @@ namespace PosClient.Common.DB.Model
 
         public string PicUrl
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return picUrl;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 picUrl = value;
@@ -311,12 +247,10 @@ namespace PosClient.Common.DB.Model
 
         public string Code
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return code;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 code = value;
@@ -325,12 +259,10 @@ namespace PosClient.Common.DB.Model
 
         public int VendorId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return vendorId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 vendorId = value;
@@ -339,12 +271,10 @@ namespace PosClient.Common.DB.Model
 
         public int CateId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return cateId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 cateId = value;
@@ -353,12 +283,10 @@ namespace PosClient.Common.DB.Model
 
         public int BrandId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return brandId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 brandId = value;
@@ -367,12 +295,10 @@ namespace PosClient.Common.DB.Model
 
         public int UnitId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return unitId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 unitId = value;
@@ -381,12 +307,10 @@ namespace PosClient.Common.DB.Model
 
         public string UnitName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return unitName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 unitName = value;
@@ -399,12 +323,10 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public decimal SalePrice
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return salePrice;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 salePrice = value;
@@ -413,12 +335,10 @@ namespace PosClient.Common.DB.Model
 
         public decimal VipPrice
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return vipPrice;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 vipPrice = value;
@@ -427,12 +347,10 @@ namespace PosClient.Common.DB.Model
 
         public decimal PurcPrice
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return purcPrice;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 purcPrice = value;
@@ -445,12 +363,10 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public decimal Quantity
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return quantity;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 quantity = value;
@@ -459,12 +375,10 @@ namespace PosClient.Common.DB.Model
 
         public int SaleUserId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return saleUserId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 saleUserId = value;
@@ -473,12 +387,10 @@ namespace PosClient.Common.DB.Model
 
         public string SaleUserName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return saleUserName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 saleUserName = value;
@@ -491,12 +403,10 @@ namespace PosClient.Common.DB.Model
         /// </summary>
         public DateTime AddTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return addTime;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 addTime = value;
@@ -505,12 +415,10 @@ namespace PosClient.Common.DB.Model
 
         public string Memo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return memo;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 memo = value;
@@ -521,7 +429,6 @@ namespace PosClient.Common.DB.Model
         /// Field-like event backing the INotifyPropertyChanged contract that binding frameworks
         /// subscribe to. It is raised only through OnNotifyPropertyChanged.
         /// </summary>
-        [method: MethodImpl(MethodImplOptions.NoInlining)]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
@@ -531,7 +438,6 @@ namespace PosClient.Common.DB.Model
         /// refresh that field. The setters above never call this method. A bound screen sees a
         /// change only when code calls it after setting a value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void OnNotifyPropertyChanged(string strPropertyName)
         {
             if (this.PropertyChanged != null)
@@ -540,7 +446,6 @@ namespace PosClient.Common.DB.Model
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public UserDepositInfo()
         {
             this.sellerId = 0;
