@@ -1,7 +1,6 @@
 using PosClient.Common.DB.Model;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Lanvario.Core;
 
 namespace Lanvario.Core
 {

@@ -23,7 +23,7 @@ public class UserTimesCardInfo : INotifyPropertyChanged
   PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
   if (propertyChanged != null)
   {
-   propertyChanged((object)this, new PropertyChangedEventArgs(strPropertyName));
+   propertyChanged(this, new PropertyChangedEventArgs(strPropertyName));
    return;
   }
  }

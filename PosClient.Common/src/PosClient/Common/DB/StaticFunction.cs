@@ -83,30 +83,24 @@ namespace PosClient.Common.DB
 
         public static string GetResponseData(string param, string url)
         {
-            string serviceAddress = url;
             // 创建Web访问对象
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(serviceAddress);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 
             request.Method = "POST";
             request.ContentType = "application/json";
 
 
-            string paraUrlCoded = param;
-
-            byte[] payload;
             // 将参数字符串转化为字节
-            payload = System.Text.Encoding.UTF8.GetBytes(paraUrlCoded);
+            byte[] payload = System.Text.Encoding.UTF8.GetBytes(param);
             // 设置请求的ContentLength 
             request.ContentLength = payload.Length;
             // 发送请求，获得请求流
             Stream writer = request.GetRequestStream();
             writer.Write(payload, 0, payload.Length);
             writer.Close();
-            HttpWebResponse response;
-            response = (HttpWebResponse)request.GetResponse();
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             // 获得响应流
-            Stream s;
-            s = response.GetResponseStream();
+            Stream s = response.GetResponseStream();
             string StrDate = "";
             string strValue = "";
             StreamReader Reader = new StreamReader(s, Encoding.UTF8);
@@ -266,7 +260,7 @@ namespace PosClient.Common.DB
         {
             string baseUrl = string.Format("{0}:{1}", username, password);
 
-            return "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(baseUrl)); ;
+            return "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(baseUrl));
         }
 
 
@@ -315,13 +309,12 @@ namespace PosClient.Common.DB
         /// <returns></returns>
         public static bool Ping(string ip)
         {
-            string IP = ip;//待扫描的IP 
-            string[] IPSplit = IP.Split(';');
+            string[] IPSplit = ip.Split(';');//待扫描的IP 
 
             int errorCount = 0;
             if (!MyPing(IPSplit, out errorCount))
             {
-                if (((double)errorCount / (double)IPSplit.Length) >= 0.3)
+                if (((double)errorCount / IPSplit.Length) >= 0.3)
                 {
                     return false;
                 }
@@ -577,7 +570,6 @@ namespace PosClient.Common.DB
         public static string Post(string strUrl, string strParam)
         {
 
-            string str = "";
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strUrl);
             System.Text.Encoding encode = System.Text.Encoding.UTF8;
 
@@ -597,12 +589,11 @@ namespace PosClient.Common.DB
             {
                 using (StreamReader reader = new StreamReader(response.GetResponseStream(), encode))
                 {
-                    responseData = reader.ReadToEnd().ToString();
-                    str = responseData;
+                    responseData = reader.ReadToEnd();
                 }
             }
 
-            return str;
+            return responseData;
         }
 
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using PosClient.Common.DB.Model;
-using Lanvario.Core;
 using System.Windows;
 using System.Runtime.Remoting.Messaging;
 using System.Threading.Tasks;
