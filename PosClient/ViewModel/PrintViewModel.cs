@@ -1,406 +1,158 @@
-using System;
-using System.Drawing;
-using System.Drawing.Printing;
-using System.Linq;
-using System.Text;
+using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Messaging;
+using PosClient.Common.DB;
 using PosClient.Common.Static;
-using PosClient.Tools.DriverPrint;
+using PosClient.Tools;
+using PosClient.Tools.CommandPrint.NET;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using ZdfFlatUI;
+using PosClient.Common.Static;
+using PosClient.Common;
+using System.Windows.Controls;
+using PosClient.Common.DB.Model;
+using SqlSugar;
+using System.Runtime.Remoting.Messaging;
+using PosClient.ViewModel.BaseViewModel;
 
 namespace PosClient.ViewModel
 {
-    public partial class PrintViewModel : PosClient.ViewModel.BaseViewModel.PosViewModelBase
-    {
+    public partial class PrintViewModel : PosViewModelBase
+    { 
         /// <summary>
-        /// Prints one receipt through the Windows printer driver. The drawer bytes are sent first,
-        /// then the receipt text as one string, then the shop QR image as a separate print job.
-        /// Only paper widths 58 and 80 print anything here.
+        /// Receives the settings screen's test print, sent on the token "PrintTestLabel".
         /// </summary>
-        private void PrintReceiptByDriver(PosClient.Common.DB.Model.Orders e)
+        public PrintViewModel()
         {
-            #region 获取打印机
-
-            string printername = PosClient.Common.Static.StaticVariables.SharePara_CurrentDriverName;
-            // Without a configured driver name nothing is sent at all, so the cash drawer does not
-            // open either.
-            if (string.IsNullOrEmpty(printername)) return;
-
-            #endregion
-
-            //钱箱
-            byte[] beeps = { 0x1B, 0x70, 0x00, 0x30, 0xC0 };
-            IntPtr pUnmanagedBytes = BytesToIntptr(beeps);
-            // The drawer command goes out before any receipt text, so the drawer opens even if
-            // building the text later throws.
-            Tools.DriverPrint.DriverPrinter.SendBytesToPrinter(printername, pUnmanagedBytes, beeps.Length);
-
-            // Any width other than 58 or 80 falls through both branches, so only the drawer bytes
-            // are sent. The LPT path instead falls back to the 58 mm layout.
-            if (StaticVariables.SharePara_PrinterPaperWidth == 58)
-            {
-                #region 58mm大小打印
-
-                var printcodestr = new StringBuilder();
-                printcodestr.Append("\t");
-                printcodestr.Append("\t");
-
-                // 32 is the number of character columns on a 58 mm line, which matches the 32-dash
-                // separators below.
-                printcodestr.AppendLine(ConvertStringTo(StaticVariables.sellername, 32));
-                printcodestr.AppendLine(ConvertStringTo(ShopName, 32));
-
-                if (e.OrderType == 8) printcodestr.AppendLine("[Order ID] " + e.OrderSN);
-                else printcodestr.AppendLine("[Order ID] " + e.OrderSN);
-
-                // The station is the last four characters of the order number. Substring throws if
-                // OrderSN is shorter than four characters.
-                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + e.OrderSN.Substring(e.OrderSN.Length - 4, 4));
-
-                printcodestr.AppendLine("[Cashier] " + StaticVariables.username + "   " + DateTime.Now.ToString("MM-dd HH:mm:ss"));
-
-                printcodestr.AppendLine("--------------------------------");
-
-                if (StaticVariables.SharePara_OriginalPricePrintSwitch) printcodestr.AppendLine("Description           Org.Price Price   Qty    Total");
-                else printcodestr.AppendLine("Description           Price     Qty  Total");
-
-                printcodestr.AppendLine("--------------------------------");
-
-                if (e != null)
-                {
-                    foreach (var elm in e.OrderInfoList)
-                    {
-                        if (StaticVariables.SharePara_CodePrintSwitch)
-                        {
-                            printcodestr.Append(elm.ItemCode);
-                            printcodestr.Append(" ");
-                        }
-                        if (StaticVariables.SharePara_ProductNameLineSwitch)
-                        {
-                            int itemnamelenth = System.Text.Encoding.Default.GetBytes(elm.ItemName).Length;
-                            // The pad target shrinks by half the byte count so double-byte names
-                            // still line up with the columns. Under a double-byte code page, a
-                            // 4-character name is 8 bytes, so it is padded to 19 - 4 = 15
-                            // characters. An ASCII "Milk" is 4 bytes, so it is padded to 19 - 2 =
-                            // 17. A name longer than that is printed as it is.
-                            printcodestr.Append(elm.ItemName.PadRight(Math.Max(0, 19 - itemnamelenth / 2)));
-                        }
-                        else
-                        {
-                            printcodestr.Append(elm.ItemName);
-                            printcodestr.Append(" ");
-                        }
-                        if (StaticVariables.SharePara_OriginalPricePrintSwitch) printcodestr.Append(elm.OriginalPrice.ToString("N2").PadLeft(8));
-                        else printcodestr.Append("".PadLeft(16));
-                        printcodestr.Append(elm.SalePrice.ToString("N2").PadLeft(8));
-                        printcodestr.Append(elm.SaleQty.ToString().PadLeft(8));
-                        printcodestr.Append(elm.SaleMoney.ToString("N2").PadLeft(8));
-                        printcodestr.AppendLine(" ");
-                    }
-                    printcodestr.AppendLine("--------------------------------");
-
-                    if (e.Discount > 0)
-                    {
-                        printcodestr.Append("Discount");
-                        printcodestr.Append(e.Discount.ToString("N2").PadRight(8));
-                    }
-                    if (e.Givechange > 0)
-                    {
-                        printcodestr.Append("Change");
-                        printcodestr.Append("           ");
-                        printcodestr.Append(e.Givechange.ToString("N2").PadLeft(8));
-                    }
-
-                    printcodestr.AppendLine(" ");
-                    printcodestr.Append("Total ");
-                    // The quantity shown is the sum of SaleQty over all lines, not the number of
-                    // lines.
-                    printcodestr.Append(e.OrderInfoList.Sum(m => m.SaleQty).ToString().PadRight(8));
-                    if (e.OrderType == 8) printcodestr.Append("Return  ");
-                    else printcodestr.Append("Sales  ");
-                    printcodestr.Append(e.SaleMoney.ToString("N2").PadLeft(8));
-                    printcodestr.AppendLine(" ");
-                    foreach (var elm in e.PayFlowsList)
-                    {
-                        if (e.OrderType == 8) printcodestr.Append("Return ");
-                        else printcodestr.Append("Payment");
-                        printcodestr.Append(elm.PaymentName);
-                        int nameTotalLen = System.Text.Encoding.Default.GetBytes(elm.PaymentName).Length;
-                        // The amount is right-aligned against the byte length of the payment name.
-                        // For "Cash" (4 bytes), it is padded to 24 - 4 = 20 characters.
-                        printcodestr.Append(elm.PayAmt.ToString("N2").PadLeft(24 - nameTotalLen));
-                        printcodestr.AppendLine(" ");
-                    }
-                    if (e.MemberId > 0)
-                    {
-                        printcodestr.AppendLine("--------------------------------");
-                        printcodestr.Append(e.MemberName + "  ");
-                        if (e.MemberCardNo.Length > 0)
-                        {
-                            printcodestr.Append("Gift card");
-                            printcodestr.Append(e.MemberCardNo);
-                        }
-
-                        foreach (var elm in e.PayFlowsList)
-                        {
-                            if (elm.PaymentCode == "GxBalancePayment")
-                            {
-                                printcodestr.Append("Current balance");
-                                // Remaining balance is the member money minus this sale. For
-                                // example, 100.00 - 35.50 prints 64.50. It is appended once for
-                                // every balance-payment row.
-                                printcodestr.Append((e.MemberMoney - e.SaleMoney).ToString("N2"));
-                            }
-
-                        }
-                        printcodestr.AppendLine(" ");
-                    }
-                    if (StaticVariables.userid != StaticVariables.saleuserid)
-                    {
-                        printcodestr.Append("Seller:");
-                        // The sale user id must be present in SharePara_ListSellerUsers, because
-                        // FirstOrDefault returns null otherwise and UserName is then read from it.
-                        printcodestr.Append(StaticVariables.SharePara_ListSellerUsers.Where(m => m.UserId == StaticVariables.saleuserid).FirstOrDefault().UserName.ToString());
-                        printcodestr.AppendLine(" ");
-                    }
-                }
-                printcodestr.AppendLine("--------------------------------");
-                printcodestr.AppendLine(" ");
-                printcodestr.Append(ConvertStringTo(StaticVariables.AdminSellerUserExtendInfo.ShopInfo.PrintEndString, 32));
-                printcodestr.AppendLine(" ");
-                printcodestr.AppendLine(" ");
-
-                // The whole text receipt goes out as a single string, so it prints before the QR
-                // job queued below.
-                DriverPrinter.SendStringToPrinter(printername, printcodestr.ToString());
-
-                int QrcodeStatus = StaticVariables.AdminSellerUserExtendInfo.ShopInfo.QrcodeStatus;
-                string Qrcode = StaticVariables.AdminSellerUserExtendInfo.ShopInfo.Qrcode;
-                // The QR image is printed only when the shop enables it (status 1) and gives a
-                // non-blank path.
-                if (QrcodeStatus == 1 && Qrcode.Trim().Length > 0)
-                {
-                    PrintDocument PrintDoc = new PrintDocument();
-                    // Only the last '/' segment of the configured path is used. The file is looked
-                    // up under Images in the current working directory, and nothing is printed if
-                    // it is absent.
-                    string str = System.IO.Path.Combine(Environment.CurrentDirectory, "Images", Qrcode.Split('/').Last());
-                    if (System.IO.File.Exists(str))
-                    {
-                        PrintDoc.DefaultPageSettings.PrinterSettings.PrinterName = printername;
-                        // Landscape is set for the QR page.
-                        PrintDoc.DefaultPageSettings.Landscape = true;
-                        PrintDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(delegate (object sender, PrintPageEventArgs ev)
-                        {
-                            Image MyImage = System.Drawing.Image.FromFile(str, false);
-                            // Coordinates are in the print Graphics default unit of hundredths of
-                            // an inch, so the image is about 0.78 inch square, placed 2.1 inches
-                            // across.
-                            ev.Graphics.DrawImage(MyImage, 210, 10, 78, 78);
-                            MyImage.Dispose();
-                        });
-                        // Printing the QR as a separate PrintDocument means it comes out after the
-                        // text job sent above.
-                        PrintDoc.Print();
-                        PrintDoc.Dispose();
-                    }
-                }
-
-                #endregion
-            }
-            else if (StaticVariables.SharePara_PrinterPaperWidth == 80)
-            {
-                #region 80MM大小打印
-                var printcodestr = new StringBuilder();
-
-                printcodestr.AppendLine(" ");
-                // 48 is the column count for the 80 mm layout.
-                printcodestr.AppendLine(ConvertStringTo(StaticVariables.sellername, 48));
-                printcodestr.AppendLine(" ");
-                printcodestr.AppendLine(ConvertStringTo(ShopName, 48));
-                printcodestr.AppendLine(" ");
-                if (StaticVariables.SharePara_Orders.OrderType == 8)
-                    printcodestr.AppendLine("[Order ID] " + StaticVariables.SharePara_OrderSN);
-                else printcodestr.AppendLine("[Order ID] " + StaticVariables.SharePara_OrderSN);
-                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + e.OrderSN.Substring(e.OrderSN.Length - 4, 4));
-                printcodestr.AppendLine(" ");
-                printcodestr.AppendLine("[Cashier] " + StaticVariables.username);
-                // The timestamp "MM-dd HH:mm:ss" is 14 characters, so PadLeft(36) puts 22 spaces
-                // in front of it.
-                printcodestr.AppendLine(DateTime.Now.ToString("MM-dd HH:mm:ss").PadLeft(36));
-                printcodestr.AppendLine(" ");
-                printcodestr.AppendLine("--------------------------------");
-                printcodestr.AppendLine("Description           Price  Qty  Total");
-                printcodestr.AppendLine("--------------------------------");
-                printcodestr.AppendLine(" ");
-                if (e != null)
-                {
-                    foreach (var elm in e.OrderInfoList)
-                    {
-                        printcodestr.AppendLine(elm.ItemCode);
-                        printcodestr.AppendLine(" ");
-                        int itemnamelenth = System.Text.Encoding.Default.GetBytes(elm.ItemName).Length;
-                        // This is the same half-byte correction as the 58 mm layout, on a
-                        // 28-column name field. An 8-byte name is padded to 24 characters.
-                        printcodestr.Append(elm.ItemName.PadRight(Math.Max(0, 28 - itemnamelenth / 2)));
-                        printcodestr.Append(elm.SalePrice.ToString("N2").PadLeft(6));
-                        printcodestr.Append(elm.SaleCount.ToString("N2").PadLeft(7));
-                        printcodestr.Append(elm.SaleMoney.ToString("N2").PadLeft(7));
-                        printcodestr.AppendLine(" ");
-                    }
-                    printcodestr.AppendLine("--------------------------------");
-                    printcodestr.AppendLine(" ");
-                    if (e.Discount > 0)
-                    {
-                        printcodestr.AppendLine("Discount");
-                        printcodestr.AppendLine(e.Discount.ToString("N2").PadRight(6));
-                    }
-                    if (e.Givechange > 0)
-                    {
-                        printcodestr.AppendLine("Change".PadLeft(23));
-                        printcodestr.AppendLine("---------");
-                        printcodestr.AppendLine(e.Givechange.ToString("N2").PadLeft(6));
-                    }
-                    printcodestr.AppendLine("Total ");
-                    // On 80 mm paper the total quantity uses SaleCount, formatted with two
-                    // decimals.
-                    printcodestr.AppendLine(e.OrderInfoList.Sum(m => m.SaleCount).ToString("N2").PadRight(6));
-                    if (StaticVariables.SharePara_Orders.OrderType == 8) printcodestr.AppendLine("Return".PadLeft(23));
-                    else printcodestr.AppendLine("Sales".PadLeft(23));
-                    printcodestr.AppendLine(e.SaleMoney.ToString("N2").PadLeft(6));
-                    printcodestr.AppendLine(" ");
-                    foreach (var elm in StaticVariables.SharePara_Orders.PayFlowsList)
-                    {
-                        if (StaticVariables.SharePara_Orders.OrderType == 8) printcodestr.AppendLine("Return ");
-                        else printcodestr.AppendLine("Payment");
-                        printcodestr.AppendLine(elm.PaymentName.PadRight(0));
-                        int nameTotalLen = System.Text.Encoding.Default.GetBytes(elm.PaymentName).Length;
-                        // The amount is right-aligned against the payment name's byte length on a
-                        // 42-column field. For "Cash", that is 38 characters.
-                        printcodestr.AppendLine(elm.PayAmt.ToString("N2").PadLeft(42 - nameTotalLen));
-                        printcodestr.AppendLine(" ");
-                    }
-                    if (StaticVariables.UserExtendInfo.User.UserId > 0)
-                    {
-                        printcodestr.AppendLine("--------------------------------");
-                        printcodestr.AppendLine(StaticVariables.UserExtendInfo.User.UserName + "  ");
-                        if (StaticVariables.UserExtendInfo.User.CardSN.Length > 0)
-                        {
-                            printcodestr.AppendLine("Gift card");
-                            printcodestr.AppendLine(StaticVariables.UserExtendInfo.User.CardSN);
-                        }
-
-                        foreach (var elm in StaticVariables.SharePara_Orders.PayFlowsList)
-                        {
-                            if (elm.PaymentCode == "GxBalancePayment")
-                            {
-                                printcodestr.AppendLine("Current balance");
-                                // Balance after sale is the user's money minus the order's
-                                // SaleMoney. For example, 50.00 - 12.00 prints 38.00.
-                                printcodestr.AppendLine((StaticVariables.UserExtendInfo.User.UserMoney - StaticVariables.SharePara_Orders.SaleMoney).ToString("N2"));
-                            }
-
-                        }
-                        printcodestr.AppendLine(" ");
-
-                    }
-                    if (StaticVariables.userid != StaticVariables.saleuserid)
-                    {
-                        printcodestr.AppendLine("Seller:");
-                        printcodestr.AppendLine(StaticVariables.SharePara_ListSellerUsers.Where(m => m.UserId == StaticVariables.saleuserid).FirstOrDefault().UserName.ToString());
-                        printcodestr.AppendLine(" ");
-                    }
-                    printcodestr.AppendLine(" ");
-                    printcodestr.AppendLine("--------------------------------");
-                    printcodestr.AppendLine(" ");
-                }
-                printcodestr.AppendLine(ConvertStringTo(StaticVariables.AdminSellerUserExtendInfo.ShopInfo.PrintEndString, 48));
-                printcodestr.AppendLine(" ");
-                printcodestr.AppendLine("  ");
-
-                DriverPrinter.SendStringToPrinter(printername, printcodestr.ToString());
-
-                int QrcodeStatus = StaticVariables.AdminSellerUserExtendInfo.ShopInfo.QrcodeStatus;
-                string Qrcode = StaticVariables.AdminSellerUserExtendInfo.ShopInfo.Qrcode;
-                if (QrcodeStatus == 1 && Qrcode.Trim().Length > 0)
-                {
-                    PrintDocument PrintDoc = new PrintDocument();
-                    string str = System.IO.Path.Combine(Environment.CurrentDirectory, "Images", Qrcode.Split('/').Last());
-                    if (System.IO.File.Exists(str))
-                    {
-                        PrintDoc.DefaultPageSettings.PrinterSettings.PrinterName = printername;
-                        PrintDoc.DefaultPageSettings.Landscape = true;
-                        PrintDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(delegate (object sender, PrintPageEventArgs ev)
-                        {
-                            Image MyImage = System.Drawing.Image.FromFile(str, false);
-                            // The QR image is slightly larger than on 58 mm paper, 82 hundredths
-                            // of an inch square, at the same position.
-                            ev.Graphics.DrawImage(MyImage, 210, 10, 82, 82);
-                            MyImage.Dispose();
-                        });
-                        PrintDoc.Print();
-                        PrintDoc.Dispose();
-                    }
-                }
-                #endregion
-            }
+            Messenger.Default.Register<PrintBusinessType>(this, "PrintTestLabel", type => PrintTestTicket());
         }
 
         /// <summary>
-        /// LPT打印机收款小票
+        /// Builds the receipt as an ordered list of printer command and text chunks, merges them
+        /// into one buffer and sends it in a single socket write. Chunk order is print order, so
+        /// any style command must come before the rows it should affect.
         /// </summary>
-        /// <param name="e"></param>
-        private void PrintReceiptToLpt(PosClient.Common.DB.Model.Orders e)
+        void BuildReceiptPrint()
         {
-            PosClient.Tools.CommandPrint.LPT.LPTPrinter lptP = new PosClient.Tools.CommandPrint.LPT.LPTPrinter();
-            // If the port cannot be opened, the user is told and nothing is written, so the drawer
-            // stays shut.
-            if (!lptP.Open())
+            List<byte[]> bytesList = new List<byte[]>();
+           
+            byte[] init = PrinterCmdUtils.init_printer();
+            byte[] nextline1 = PrinterCmdUtils.nextLine(1);
+            byte[] nextline2 = PrinterCmdUtils.nextLine(2);
+            byte[] nextline3 = PrinterCmdUtils.nextLine(3);
+                      
+
+            byte[] AlignCenter = PrinterCmdUtils.alignCenter();
+            byte[] AlignLeft = PrinterCmdUtils.alignLeft();
+            byte[] AlignRight = PrinterCmdUtils.alignRight();
+
+            byte[] boldOn = PrinterCmdUtils.boldOn();
+            byte[] boldOff = PrinterCmdUtils.boldOff();
+
+            byte[] end2lines = PrinterCmdUtils.feedPaperCutPartial();          
+
+            //初始化
+            bytesList.Add(init);
+            // Every later row prints at this size until another size command or re-init is sent.
+            bytesList.Add(PrinterCmdUtils.fontSizeSetBig(1, 2));//放大2倍（宽，高）
+
+            bytesList.Add(PrinterRowUtils.AddRow(ShopName + "订单借据"));
+            bytesList.Add(nextline1);
+            bytesList.Add(PrinterRowUtils.AddRow("编号：" + StaticVariables.SharePara_OrderSN));
+            bytesList.Add(nextline1);
+            bytesList.Add(PrinterRowUtils.AddRow("客户：" + StaticVariables.username + "  时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm")));
+            bytesList.Add(nextline1);
+            // The row split is set before the item block so the item and total rows use this
+            // spacing.
+            bytesList.Add(PrinterCmdUtils.setRowSplit(120));
+            // With no current order, only the header, separator, footer and cut are printed.
+            if (StaticVariables.SharePara_Orders != null)
             {
-                StaticVariables.SendMessageToUI("Open the printer failed!");
+                bytesList.Add(PrinterRowUtils.GetLineRow());
+                foreach (OrdersInfo item in StaticVariables.SharePara_Orders.OrderInfoList)
+                {                    
+                    // The count is printed as it is, so a fractional count such as 1.5 prints as 1.5.
+                    bytesList.Add(PrinterRowUtils.GetSellsText(item.ItemName, item.SaleCount, item.SaleMoney));
+                    bytesList.Add(nextline1);
+                }
+                bytesList.Add(PrinterRowUtils.GetLineRow());
+                if (StaticVariables.SharePara_Orders.Discount > 0)
+                {
+                    bytesList.Add(PrinterRowUtils.AddRow("折扣金额"));
+                    bytesList.Add(PrinterRowUtils.AddRow(StaticVariables.SharePara_Orders.Discount.ToString()));
+                }
+                if (StaticVariables.SharePara_Orders.Givechange > 0)
+                {
+                    bytesList.Add(PrinterRowUtils.AddRow("抹零金额：" + StaticVariables.SharePara_Orders.Givechange.ToString()));
+                }
+                bytesList.Add(PrinterRowUtils.GetLineRow());
+                // The total is the sum of item counts, not money. The amount after discount and
+                // rounding is the next row.
+                bytesList.Add(PrinterRowUtils.AddRow(string.Format("合计：{0}", StaticVariables.SharePara_Orders.OrderInfoList.Sum(e => e.SaleCount))));
+                bytesList.Add(PrinterRowUtils.AddRow("金额：" + StaticVariables.SharePara_Orders.SaleMoney));
+                bytesList.Add(nextline1);
+
+                foreach (PayFlows item in StaticVariables.SharePara_Orders.PayFlowsList)
+                {
+                    // The name and amount are joined with no separator, e.g. "付款：现金100".
+                    bytesList.Add(PrinterRowUtils.AddRow("付款：" + item.PaymentName + item.PayAmt));
+                    bytesList.Add(nextline1);
+                }                    
+            }
+            bytesList.Add(PrinterRowUtils.GetLineRow());    
+            // A null ShopInfo or PrintEndString is not checked here.
+            bytesList.Add(PrinterRowUtils.AddRow(StaticVariables.AdminSellerUserExtendInfo.ShopInfo.PrintEndString));
+            bytesList.Add(nextline1);
+
+            bytesList.Add(PrinterCmdUtils.feedPaperCutPartial());
+            byte[][] result = bytesList.ToArray();
+            try
+            {
+                // A ping first, so an unreachable printer gets a message to the user instead of a
+                // socket error. A failed ping returns before anything is sent.
+                if (!StaticFunction.PingIP(StaticVariables.SharePara_NetIPAddress_XiaoPiao.Trim()))
+                {
+                    ZdfFlatUI.ZMessageBox.Show("打印机连接失败，请检查网络连接（IP地址：" + StaticVariables.SharePara_NetIPAddress_XiaoPiao.Trim() + "）是否正常");
+                    return;
+                }
+                var d = PrinterCmdUtils.byteMerger(result);
+                // Raw TCP port 9100 is the common port for sending ESC/POS bytes straight to a
+                // network printer.
+                PrinterHelper.SendSocketMsg(StaticVariables.SharePara_NetIPAddress_XiaoPiao.Trim(), 9100, 1, d);
+            }
+            catch (Exception ex)
+            {               
+                // Send failures are logged, and the user is told.
+                Logs.Write("打印机未原因：" + ex.Message);
+                ZdfFlatUI.ZMessageBox.Show("打印失败：" + ex.Message);
+            }
+        }
+        void PrintTestTicket()
+        {
+            // Queued on the UI dispatcher because SendTestTicket may show a message box. The ping
+            // and send then run on the UI thread.
+            System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(SendTestTicket));
+        }
+        /// <summary>
+        /// Sends the test ticket to the label printer address, not the receipt printer address.
+        /// </summary>
+        void SendTestTicket()
+        {
+            if (!StaticFunction.PingIP(StaticVariables.SharePara_NetIPAddress_BiaoQian.Trim()))
+            {
+                ZdfFlatUI.ZMessageBox.Show("打印机连接失败，请检查网络连接（IP地址：" + StaticVariables.SharePara_NetIPAddress_BiaoQian.Trim() + "）是否正常");
                 return;
             }
-            // 钱箱
-            byte[] beeps = { 0x1B, 0x70, 0x00, 0x30, 0xC0 };
-            // The drawer command is written before the receipt body, so the drawer opens before
-            // the text prints.
-            lptP.Write(beeps);
-
-            #region 打印收款内容
-
-            WriteReceiptBodyToLpt(lptP, e);
-
-            #endregion
-            // Two line ends feed the last printed lines past the print head before the port is
-            // closed.
-            lptP.Write("\r\n");
-            lptP.Write("\r\n");
-            lptP.Close();
-        }
-
-        /// <summary>
-        /// Chooses the layout by paper width. Unlike the driver path, every width prints something.
-        /// </summary>
-        private void WriteReceiptBodyToLpt(PosClient.Tools.CommandPrint.LPT.LPTPrinter lptP,PosClient.Common.DB.Model.Orders e)
-        {
-            if (StaticVariables.SharePara_PrinterPaperWidth == 58)
-            {
-                #region 58mm打印
-
-                PrintContent58(lptP, e);
-                #endregion
+            try
+            {   var d = PrinterHelper.GetTicketTest();                  
+                PrinterHelper.SendSocketMsg(StaticVariables.SharePara_NetIPAddress_BiaoQian.Trim(), 9100, 1, d);
             }
-            else if (StaticVariables.SharePara_PrinterPaperWidth == 80)
-            {
-                #region 80mm打印
-
-                PrintContent80(lptP, e);
-                #endregion
-            }
-            else
-            {
-                // Widths other than 58 and 80 use the narrower 58 mm layout, so text never
-                // overruns a small roll.
-                PrintContent58(lptP, e);
-            }
+            catch (Exception ex)
+            { 
+                Logs.Write("打印机未原因：" + ex.Message);
+            }     
         }
     }
 }
