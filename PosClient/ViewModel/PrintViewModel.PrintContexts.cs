@@ -76,7 +76,7 @@ namespace PosClient.ViewModel
                 USBNoDriverPrinter printer = new USBNoDriverPrinter();
                 // Builds the device path by wrapping the configured label-printer device ID, with
                 // every backslash turned into '#', between two fixed strings.
-                string devicePath = string.Concat(ResourceStrings.StringLookup.pFcjs3Hro8(34444), StaticVariables.SharePara_CurrentUSBDeviceID_BiaoQian.Replace('\\', '#'), ResourceStrings.StringLookup.pFcjs3Hro8(34456));
+                string devicePath = string.Concat(StringTable.Get(34444), StaticVariables.SharePara_CurrentUSBDeviceID_BiaoQian.Replace('\\', '#'), StringTable.Get(34456));
                 if (!printer.Open(devicePath))
                 {
                     return;
@@ -84,33 +84,33 @@ namespace PosClient.ViewModel
 
                 try
                 {
-                    // The configured barcode rule chooses the label layout. Rule6 and any unlisted
+                    // The configured barcode rule chooses the label layout. r50x30 and any unlisted
                     // rule share one layout.
                     switch (StaticVariables.SharePara_BarcodeRule)
                     {
-                        case BarcodeRules.Rule0:
-                            Owner.nf7E0FjGui(printer, Product);
+                        case BarcodeRules.r25x15:
+                            Owner.PrintLabel25x15(printer, Product);
                             break;
-                        case BarcodeRules.Rule1:
-                            Owner.UlhE3gIpMn(printer, Product);
+                        case BarcodeRules.r30x20:
+                            Owner.PrintLabel30x20(printer, Product);
                             break;
-                        case BarcodeRules.Rule2:
-                            Owner.V9SEUnmY8I(printer, Product);
+                        case BarcodeRules.r35x15:
+                            Owner.PrintLabel35x15(printer, Product);
                             break;
-                        case BarcodeRules.Rule3:
-                            Owner.LrKE8cAhQ9(printer, Product);
+                        case BarcodeRules.r35x25:
+                            Owner.PrintLabel35x25(printer, Product);
                             break;
-                        case BarcodeRules.Rule4:
-                            Owner.s7ZE5FrHFt(printer, Product);
+                        case BarcodeRules.r40x30:
+                            Owner.PrintLabel40x30(printer, Product);
                             break;
-                        case BarcodeRules.Rule6:
-                            Owner.B6CE47cTQa(printer, Product);
+                        case BarcodeRules.r50x30:
+                            Owner.PrintLabel50x30(printer, Product);
                             break;
-                        case BarcodeRules.Rule5:
-                            Owner.UFUERk4Px6(printer, Product);
+                        case BarcodeRules.r60x40:
+                            Owner.PrintLabel60x40(printer, Product);
                             break;
                         default:
-                            Owner.B6CE47cTQa(printer, Product);
+                            Owner.PrintLabel50x30(printer, Product);
                             break;
                     }
                 }
@@ -172,9 +172,9 @@ namespace PosClient.ViewModel
                 byte[] newLine = PrinterCmdUtils.nextLine(1);
                 commands.Add(initPrinter);
                 commands.Add(PrinterCmdUtils.fontSizeSetBig(1, 2));
-                commands.Add(PrinterRowUtils.hNodZ7a1xN(string.Concat(Owner.ShopName, ResourceStrings.StringLookup.pFcjs3Hro8(34538))));
+                commands.Add(PrinterRowUtils.AddRow(string.Concat(Owner.ShopName, StringTable.Get(34538))));
                 commands.Add(newLine);
-                commands.Add(PrinterRowUtils.hNodZ7a1xN(string.Concat(ResourceStrings.StringLookup.pFcjs3Hro8(55322), address)));
+                commands.Add(PrinterRowUtils.AddRow(string.Concat(StringTable.Get(55322), address)));
                 commands.Add(newLine);
                 commands.Add(newLine);
                 commands.Add(newLine);
@@ -188,7 +188,7 @@ namespace PosClient.ViewModel
                     // is shown the address and nothing is sent.
                     if (!StaticFunction.PingIP(address))
                     {
-                        ZMessageBox.Show(string.Concat(ResourceStrings.StringLookup.pFcjs3Hro8(34588), address, ResourceStrings.StringLookup.pFcjs3Hro8(34598)));
+                        ZMessageBox.Show(string.Concat(StringTable.Get(34588), address, StringTable.Get(34598)));
                         return;
                     }
                     byte[] data = PrinterCmdUtils.byteMerger(commandArray);
@@ -198,7 +198,7 @@ namespace PosClient.ViewModel
                 }
                 catch (Exception ex)
                 {
-                    Logs.Write(string.Concat(ResourceStrings.StringLookup.pFcjs3Hro8(34610), ex.Message));
+                    Logs.Write(string.Concat(StringTable.Get(34610), ex.Message));
                 }
             }
         }

@@ -29,13 +29,13 @@ namespace PosClient.ViewModel
                     // The row is looked up by the current seller and a fixed key; the value is
                     // only written when that row already exists, so a missing row is silently
                     // skipped and never created.
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41870));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41870));
                     if (model != null)
                     {
                         // The flag is stored as one of two fixed text values rather than a bool,
                         // so whatever reads this key back must compare against the same two
                         // strings.
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
@@ -43,7 +43,7 @@ namespace PosClient.ViewModel
                 {
                     // Any exception from the lookup or the update is logged and swallowed, so the
                     // caller gets no signal that the setting was not saved.
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57098), ex);
+                    Logs.Error(StringTable.Get(57098), ex);
                 }
             }
         }
@@ -59,10 +59,10 @@ namespace PosClient.ViewModel
                     SysParms param = new SysParms();
                     // Each writer targets its own key; two writers sharing a key would overwrite
                     // each other's value.
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41906));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41906));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
@@ -70,7 +70,7 @@ namespace PosClient.ViewModel
                 {
                     // Failures are logged and swallowed; the caller cannot tell whether the value
                     // was saved.
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57170), ex);
+                    Logs.Error(StringTable.Get(57170), ex);
                 }
             }
         }
@@ -84,10 +84,10 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41940));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41940));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
@@ -95,7 +95,7 @@ namespace PosClient.ViewModel
                 {
                     // Failures are logged and swallowed; the caller cannot tell whether the value
                     // was saved.
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57240), ex);
+                    Logs.Error(StringTable.Get(57240), ex);
                 }
             }
         }
@@ -109,16 +109,16 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41972));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41972));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57304), ex);
+                    Logs.Error(StringTable.Get(57304), ex);
                 }
             }
         }
@@ -132,16 +132,16 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42022));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42022));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57386), ex);
+                    Logs.Error(StringTable.Get(57386), ex);
                 }
             }
         }
@@ -155,16 +155,16 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42054));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42054));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57454), ex);
+                    Logs.Error(StringTable.Get(57454), ex);
                 }
             }
         }
@@ -178,16 +178,16 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42088));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42088));
                     if (model != null)
                     {
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57520), ex);
+                    Logs.Error(StringTable.Get(57520), ex);
                 }
             }
         }
@@ -201,10 +201,10 @@ namespace PosClient.ViewModel
                 // Unlike the writers that wrap this in try/catch, any failure from GetModel or
                 // Update here propagates to the caller instead of being logged.
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41820));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41820));
                 if (model != null)
                 {
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }
@@ -222,7 +222,7 @@ namespace PosClient.ViewModel
             {
                 // No try/catch here, so lookup or update failures reach the caller.
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41778));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41778));
                 if (model != null)
                 {
                     // The number is stored in its default culture-sensitive ToString form; any
@@ -245,7 +245,7 @@ namespace PosClient.ViewModel
             {
                 // No try/catch here, so a null Text or a database failure surfaces to the caller.
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41736));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41736));
                 if (model != null)
                 {
                     // Calling ToString on a null Text throws before Update, so the stored value is
@@ -265,7 +265,7 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41706));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41706));
                     if (model != null)
                     {
                         // A null Text throws here and the exception is logged by the catch below,
@@ -278,7 +278,7 @@ namespace PosClient.ViewModel
                 {
                     // Failures are logged and swallowed; the caller cannot tell whether the value
                     // was saved.
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57578), ex);
+                    Logs.Error(StringTable.Get(57578), ex);
                 }
             }
         }
@@ -292,7 +292,7 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41678));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41678));
                     if (model != null)
                     {
                         model.KeyValue = Text.ToString();
@@ -301,7 +301,7 @@ namespace PosClient.ViewModel
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57644), ex);
+                    Logs.Error(StringTable.Get(57644), ex);
                 }
             }
         }
@@ -315,7 +315,7 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41652));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41652));
                     if (model != null)
                     {
                         model.KeyValue = Text.ToString();
@@ -324,7 +324,7 @@ namespace PosClient.ViewModel
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57708), ex);
+                    Logs.Error(StringTable.Get(57708), ex);
                 }
             }
         }
@@ -338,17 +338,17 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41618));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41618));
                     if (model != null)
                     {
                         // Stored with the same two flag values as the other on/off settings.
-                        model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                        model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                         param.Update(model);
                     }
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57770), ex);
+                    Logs.Error(StringTable.Get(57770), ex);
                 }
             }
         }
@@ -366,7 +366,7 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41538));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41538));
                     if (model != null)
                     {
                         // Text is assigned directly, so a null Text reaches Update as a null value
@@ -377,7 +377,7 @@ namespace PosClient.ViewModel
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57840), ex);
+                    Logs.Error(StringTable.Get(57840), ex);
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace PosClient.ViewModel
                 try
                 {
                     SysParms param = new SysParms();
-                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41574));
+                    SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(41574));
                     if (model != null)
                     {
                         // As above, a null Text is handed to Update unchanged.
@@ -401,7 +401,7 @@ namespace PosClient.ViewModel
                 }
                 catch (Exception ex)
                 {
-                    Logs.Error(ResourceStrings.StringLookup.pFcjs3Hro8(57912), ex);
+                    Logs.Error(StringTable.Get(57912), ex);
                 }
             }
         }
@@ -415,12 +415,12 @@ namespace PosClient.ViewModel
                 // This writer and the four after it have no try/catch, so failures propagate to
                 // the caller rather than being logged.
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42862));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42862));
                 if (model != null)
                 {
                     // Uses the same two stored flag values as the logged writers, so readers of
                     // these keys need no special handling.
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }
@@ -433,10 +433,10 @@ namespace PosClient.ViewModel
             internal void WriteEighteenthSetting()
             {
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42888));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42888));
                 if (model != null)
                 {
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }
@@ -449,10 +449,10 @@ namespace PosClient.ViewModel
             internal void WriteNineteenthSetting()
             {
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42940));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42940));
                 if (model != null)
                 {
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }
@@ -465,10 +465,10 @@ namespace PosClient.ViewModel
             internal void WriteTwentiethSetting()
             {
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(42974));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(42974));
                 if (model != null)
                 {
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }
@@ -481,10 +481,10 @@ namespace PosClient.ViewModel
             internal void WriteTwentyFirstSetting()
             {
                 SysParms param = new SysParms();
-                SysParmsModel model = param.GetModel(StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43020));
+                SysParmsModel model = param.GetModel(StaticVariables.seller_id, StringTable.Get(43020));
                 if (model != null)
                 {
-                    model.KeyValue = IsEnabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+                    model.KeyValue = IsEnabled ? StringTable.Get(14346) : StringTable.Get(11836);
                     param.Update(model);
                 }
             }

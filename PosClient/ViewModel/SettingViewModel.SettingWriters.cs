@@ -40,14 +40,14 @@ namespace PosClient.ViewModel
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
 				// Reads the existing row for the current seller; nothing is inserted, so a shop
 				// without this row keeps no setting.
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43056));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43056));
 				// A missing row means the save does nothing and reports nothing; the caller cannot
 				// tell a skipped save from a done one.
 				if ((object)parms != null)
 				{
 					// True and false map to two fixed resource texts; readers of this row must
 					// compare against the same two lookups.
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					// Update writes back the whole model as read, with only KeyValue changed.
 					parmsBll.Update(parms);
 				}
@@ -67,10 +67,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43094));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43094));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -89,10 +89,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43132));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43132));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -111,10 +111,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43170));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43170));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -133,10 +133,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43208));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43208));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -155,10 +155,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43246));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43246));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -177,10 +177,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43284));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43284));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -199,10 +199,10 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43322));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43322));
 				if ((object)parms != null)
 				{
-					parms.KeyValue = Enabled ? ResourceStrings.StringLookup.pFcjs3Hro8(14346) : ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -224,7 +224,7 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(43382));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43382));
 				if ((object)parms != null)
 				{
 					// Written in current-culture decimal form, for example 250 becomes "250" and
@@ -249,13 +249,13 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41494));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41494));
 				if ((object)parms != null)
 				{
 					if (Enabled)
-						parms.KeyValue = ResourceStrings.StringLookup.pFcjs3Hro8(14346);
+						parms.KeyValue = StringTable.Get(14346);
 					else
-						parms.KeyValue = ResourceStrings.StringLookup.pFcjs3Hro8(11836);
+						parms.KeyValue = StringTable.Get(11836);
 					parmsBll.Update(parms);
 				}
 			}
@@ -274,7 +274,7 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41476));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41476));
 				if ((object)parms != null)
 				{
 					parms.KeyValue = Count.ToString();
@@ -296,7 +296,7 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41428));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41428));
 				if ((object)parms != null)
 				{
 					// A null Text is handed straight to Update, so what ends up in the row depends
@@ -320,7 +320,7 @@ namespace PosClient.ViewModel
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
 				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, ResourceStrings.StringLookup.pFcjs3Hro8(41410));
+				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41410));
 				if ((object)parms != null)
 				{
 					parms.KeyValue = Text;
