@@ -185,7 +185,6 @@ namespace PosClient.ViewModel
                             printString.Append("退款");
 
                         printString.Append(item.PaymentName + "：");
-                        int length = Encoding.Default.GetBytes(item.PaymentName).Length;
                         printString.Append(item.PayAmt.ToString("F2"));
 
                         printString.Append("\n");
@@ -279,10 +278,6 @@ namespace PosClient.ViewModel
             else if (StaticVariables.SharePara_PrinterPaperWidth == 80)
             {
                 StringBuilder printString = new StringBuilder(); //打印内容
-
-
-                byte[] printHight1 = new byte[] { 0x1b, 0x33, 0x20 };
-                byte[] printHight2 = new byte[] { 0x1b, 0x33, 0x00 };
 
                 // AppendLine("\n") writes two line breaks: the "\n" plus the line terminator.
                 // Blank gaps in the 80 mm layout come from this pattern.

@@ -5,7 +5,6 @@ namespace PosClient.ViewModel
     using PosClient.Common;
     using System.Drawing;
     using System.Drawing.Printing;
-    using System.Runtime.CompilerServices;
     using System.Windows;
 
     public partial class PrintViewModel : BaseViewModel.PosViewModelBase
@@ -22,7 +21,6 @@ namespace PosClient.ViewModel
             /// The image is stretched to 150×150 regardless of its aspect ratio. In the default
             /// printer units of 1/100 inch, that makes it 1.5 inches square at the page origin.
             /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal void PrintPage(object e, PrintPageEventArgs f)
             {
                 // Explicitly dispose of the image after usage
@@ -48,7 +46,6 @@ namespace PosClient.ViewModel
         {
             public string ImagePath;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal void PrintPage(object e, PrintPageEventArgs f)
             {
                 // Explicitly dispose of the image after usage
@@ -69,7 +66,6 @@ namespace PosClient.ViewModel
         {
             public string ImagePath;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal void PrintPage(object e, PrintPageEventArgs f)
             {
                 // Ensure the image loads without locking the file
@@ -90,7 +86,6 @@ namespace PosClient.ViewModel
         {
             public string ImagePath;
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal void PrintPage(object e, PrintPageEventArgs f)
             {
                 // Ensure the image loads without locking the file

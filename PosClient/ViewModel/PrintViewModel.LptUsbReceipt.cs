@@ -44,7 +44,6 @@ namespace PosClient.ViewModel
         /// out for a wider line than the USB version, with 48 passed to ConvertStringTo instead of
         /// 32.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintLptReceipt(LPTPrinter e)
         {
             // ESC 3 n sets the line spacing in dots. CharSize uses 32 for the header and footer,
@@ -211,7 +210,6 @@ namespace PosClient.ViewModel
         /// USB counterpart of PrintLptReceipt, laid out for a 32-column line. Switches choose
         /// whether item codes, original prices and same-line names are printed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintUsbReceipt(USBNoDriverPrinter e)
         {
             byte[] CharSize = new byte[] { 27, 51, 32 };

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using ZdfFlatUI;
-using PosClient.Common.Static;
 using PosClient.Common;
 using System.Windows.Controls;
 using PosClient.Common.DB.Model;

@@ -28,22 +28,17 @@ namespace PosClient.ViewModel
 			public bool Enabled;
 			
 			/// <summary>
-			/// NoInlining keeps this save as its own call frame; the flag is read only here, so set
-			/// Enabled before calling.
+			/// The flag is read only here, so set Enabled before calling.
 			/// </summary>
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveFirstSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				// This fresh model is always replaced by the lookup result on the next line and is
-				// never written.
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
 				// Reads the existing row for the current seller; nothing is inserted, so a shop
 				// without this row keeps no setting.
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43056));
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43056));
 				// A missing row means the save does nothing and reports nothing; the caller cannot
 				// tell a skipped save from a done one.
-				if ((object)parms != null)
+				if (parms != null)
 				{
 					// True and false map to two fixed resource texts; readers of this row must
 					// compare against the same two lookups.
@@ -62,13 +57,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveSecondSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43094));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43094));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -84,13 +77,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveThirdSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43132));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43132));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -106,13 +97,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveFourthSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43170));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43170));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -128,13 +117,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveFifthSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43208));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43208));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -150,13 +137,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveSixthSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43246));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43246));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -172,13 +157,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveSeventhSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43284));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43284));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -194,13 +177,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveEighthSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43322));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43322));
+				if (parms != null)
 				{
 					parms.KeyValue = Enabled ? StringTable.Get(14346) : StringTable.Get(11836);
 					parmsBll.Update(parms);
@@ -219,13 +200,11 @@ namespace PosClient.ViewModel
 			/// </summary>
 			public int Value;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveIntSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43382));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(43382));
+				if (parms != null)
 				{
 					// Written in current-culture decimal form, for example 250 becomes "250" and
 					// -5 becomes "-5"; readers must parse it back the same way.
@@ -244,13 +223,11 @@ namespace PosClient.ViewModel
 			
 			public bool Enabled;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveBoolSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41494));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41494));
+				if (parms != null)
 				{
 					if (Enabled)
 						parms.KeyValue = StringTable.Get(14346);
@@ -269,13 +246,11 @@ namespace PosClient.ViewModel
 			
 			public int Count;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveCountSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41476));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41476));
+				if (parms != null)
 				{
 					parms.KeyValue = Count.ToString();
 					parmsBll.Update(parms);
@@ -291,13 +266,11 @@ namespace PosClient.ViewModel
 			
 			public string Text;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveStringSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41428));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41428));
+				if (parms != null)
 				{
 					// A null Text is handed straight to Update, so what ends up in the row depends
 					// on how the data layer treats null.
@@ -315,13 +288,11 @@ namespace PosClient.ViewModel
 			
 			public string Text;
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void SaveTextSetting()
 			{
 				PosClient.Common.DB.BLL.SysParms parmsBll = new PosClient.Common.DB.BLL.SysParms();
-				PosClient.Common.DB.Model.SysParms parms = new PosClient.Common.DB.Model.SysParms();
-				parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41410));
-				if ((object)parms != null)
+				PosClient.Common.DB.Model.SysParms parms = parmsBll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, StringTable.Get(41410));
+				if (parms != null)
 				{
 					parms.KeyValue = Text;
 					parmsBll.Update(parms);

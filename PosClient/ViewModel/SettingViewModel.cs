@@ -146,10 +146,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintName_Label");
 
                     // A null model means this shop has no row for the key yet. In that case
@@ -205,10 +203,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "SelectUSBDeviceId_BiaoQian");
 
                     if (model != null)
@@ -239,7 +235,7 @@ namespace PosClient.ViewModel
         public string ServicePrintPwd_Password = null;
         #endregion
 
-        #region --------------------------------------------- (0.0) 字段属性预留 - main func
+        #region 字段属性预留
         /// <summary>
         /// The getter returns only what was last set in this instance. Nothing in this class loads
         /// it from the store.
@@ -259,10 +255,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "ServicePrintPwd_str");
 
                     if (model != null)
@@ -310,10 +304,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "ServicePrintPwd_password");
 
                     if (model != null)
@@ -353,10 +345,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrintWeightDishes_BenDi_str");
 
                     if (model != null)
@@ -392,10 +382,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrintWeightDishes_WaiMai_str");
 
                     if (model != null)
@@ -431,10 +419,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrintWeightDishes_ShoppingCar_str");
 
                     if (model != null)
@@ -473,10 +459,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrint_Weight_BD_BiaoQian");
 
 
@@ -522,10 +506,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrint_Weight_WM_BiaoQian");
 
 
@@ -569,10 +551,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "IsAutoPrint_Weight_SC_BiaoQian");
 
 
@@ -634,10 +614,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "ISForbid");
 
 
@@ -687,10 +665,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "ServicePwd");
 
                     if (model != null)
@@ -725,10 +701,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "ServicePwd_Password");
 
                     if (model != null)
@@ -778,10 +752,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "SelectUSBDeviceId_DianZiCheng");
 
                     if (model != null)
@@ -832,10 +804,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintHeard_NEW");
 
                     if (model != null)
@@ -883,10 +853,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintOEMHeard_NEW");
 
                     if (model != null)
@@ -931,10 +899,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "UP_Print_Border_NEW");
 
                     if (model != null)
@@ -980,10 +946,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "LEFT_Print_Border_NEW");
 
                     if (model != null)
@@ -1027,10 +991,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintCount_NEW");
 
                     if (model != null)
@@ -1077,10 +1039,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintIconPath_NEW");
 
                     if (model != null)
@@ -1131,10 +1091,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintHeard_BackForm_NEW");
 
                     if (model != null)
@@ -1173,10 +1131,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "Weigh_IsHasBackSidePrint");
 
 
@@ -1226,10 +1182,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "Weigh_IsAutoPrintWeightDishes");
 
 
@@ -1277,10 +1231,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "Weigh_isAutoPrintOEMSUM");
 
 
@@ -1368,10 +1320,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintName_NEW");
 
                     if (model != null)
@@ -1414,10 +1364,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "GetSharePara_PrintTypeIndex_NEW");
 
                     if (model != null)
@@ -1461,10 +1409,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "SelectCOMDeviceId_NEW");
 
                     if (model != null)
@@ -1505,10 +1451,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "COMDeviceBaudRate_NEW");
 
                     if (model != null)
@@ -1551,10 +1495,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintBackTxt_NEW");
 
                     if (model != null)
@@ -1632,10 +1574,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintName_OEM_NEW");
 
                     if (model != null)
@@ -1678,10 +1618,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "GetSharePara_PrintTypeIndex_OEM_NEW");
 
                     if (model != null)
@@ -1723,10 +1661,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "SelectCOMDeviceId_OEM_NEW");
 
                     if (model != null)
@@ -1769,10 +1705,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "COMDeviceBaudRate_OEM_NEW");
 
                     if (model != null)
@@ -1814,10 +1748,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintBackTxt_OEM_NEW");
 
                     if (model != null)
@@ -1874,10 +1806,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintOEMServiceTel_NEW");
 
                     if (model != null)
@@ -1926,10 +1856,8 @@ namespace PosClient.ViewModel
                 {
                     PosClient.Common.DB.BLL.SysParms bll = new SysParms();
 
-                    PosClient.Common.DB.Model.SysParms model = new PosClient.Common.DB.Model.SysParms();
-
                     //更新追加对象
-                    model =
+                    PosClient.Common.DB.Model.SysParms model =
                     bll.GetModel(PosClient.Common.Static.StaticVariables.seller_id, "PrintOEMBottom_NEW");
 
                     if (model != null)
