@@ -46,7 +46,7 @@ namespace PosClient.ViewModel
                 List<PosClient.Common.DB.Model.OrdersInfo> moi = new List<PosClient.Common.DB.Model.OrdersInfo>();
                 UserDepositInfo deposit = null;
                 List<UserDepositInfo> depositInfos = new List<UserDepositInfo>();
-                byte[][] command_beeps;
+                byte[][] ticketParts;
                 // Printer numbers whose ticket went out in this call.
                 List<int> sentPrinters = new List<int>();
                 // Single quotes in the order number are doubled so they stay inside the quoted
@@ -118,7 +118,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     // The header is always built, but it is sent only when at least one unprinted
                     // item belongs to this printer. A printer with nothing to make gets no empty
                     // ticket.
@@ -136,9 +136,9 @@ namespace PosClient.ViewModel
                             }
                             // The command pieces are joined in list order into one buffer, so the
                             // printer receives init, header, items, feed and cut as one stream.
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
                             // Port 9100 is the usual raw print port on network receipt printers.
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(1);
                         }
                         catch (Exception)
@@ -186,7 +186,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -198,8 +198,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(2);
                         }
                         catch (Exception)
@@ -247,7 +247,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -259,8 +259,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(3);
                         }
                         catch (Exception)
@@ -309,7 +309,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -321,8 +321,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(4);
                         }
                         catch (Exception)
@@ -370,7 +370,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -382,8 +382,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(5);
                         }
                         catch (Exception)
@@ -432,7 +432,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -444,8 +444,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(6);
                         }
                         catch (Exception)
@@ -494,7 +494,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -506,8 +506,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(7);
                         }
                         catch (Exception)
@@ -556,7 +556,7 @@ namespace PosClient.ViewModel
                     sendData.Add(command_nextline1);
                     sendData.Add(command_nextline1);
                     sendData.Add(PrinterCmdUtils.feedPaperCutPartial());
-                    command_beeps = sendData.ToArray();
+                    ticketParts = sendData.ToArray();
                     if (itemNums > 0)
                     {
                         try
@@ -568,8 +568,8 @@ namespace PosClient.ViewModel
                                 ZMessageBox.Show("网络连接失败！ip地址:" + curip + "不在网络中！");
                                 return;
                             }
-                            byte[] command_beep = PrinterCmdUtils.byteMerger(command_beeps);
-                            PrinterHelper.SendSocketMsg(curip, 9100, 1, command_beep);
+                            byte[] ticketBytes = PrinterCmdUtils.byteMerger(ticketParts);
+                            PrinterHelper.SendSocketMsg(curip, 9100, 1, ticketBytes);
                             sentPrinters.Add(8);
                         }
                         catch (Exception)

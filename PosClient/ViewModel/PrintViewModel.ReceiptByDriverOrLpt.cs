@@ -15,7 +15,7 @@ namespace PosClient.ViewModel
         /// then the receipt text as one string, then the shop QR image as a separate print job.
         /// Only paper widths 58 and 80 print anything here.
         /// </summary>
-        private void PrintReceiptByDriver(PosClient.Common.DB.Model.Orders e)
+        private void PrintReceiptByDriver(PosClient.Common.DB.Model.Orders order)
         {
             #region 获取打印机
 
@@ -48,12 +48,12 @@ namespace PosClient.ViewModel
                 printcodestr.AppendLine(ConvertStringTo(StaticVariables.sellername, 32));
                 printcodestr.AppendLine(ConvertStringTo(ShopName, 32));
 
-                if (e.OrderType == 8) printcodestr.AppendLine("[Order ID] " + e.OrderSN);
-                else printcodestr.AppendLine("[Order ID] " + e.OrderSN);
+                if (order.OrderType == 8) printcodestr.AppendLine("[Order ID] " + order.OrderSN);
+                else printcodestr.AppendLine("[Order ID] " + order.OrderSN);
 
                 // The station is the last four characters of the order number. Substring throws if
                 // OrderSN is shorter than four characters.
-                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + e.OrderSN.Substring(e.OrderSN.Length - 4, 4));
+                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + order.OrderSN.Substring(order.OrderSN.Length - 4, 4));
 
                 printcodestr.AppendLine("[Cashier] " + StaticVariables.username + "   " + DateTime.Now.ToString("MM-dd HH:mm:ss"));
 
@@ -64,9 +64,9 @@ namespace PosClient.ViewModel
 
                 printcodestr.AppendLine("--------------------------------");
 
-                if (e != null)
+                if (order != null)
                 {
-                    foreach (var elm in e.OrderInfoList)
+                    foreach (var elm in order.OrderInfoList)
                     {
                         if (StaticVariables.SharePara_CodePrintSwitch)
                         {
@@ -97,30 +97,30 @@ namespace PosClient.ViewModel
                     }
                     printcodestr.AppendLine("--------------------------------");
 
-                    if (e.Discount > 0)
+                    if (order.Discount > 0)
                     {
                         printcodestr.Append("Discount");
-                        printcodestr.Append(e.Discount.ToString("N2").PadRight(8));
+                        printcodestr.Append(order.Discount.ToString("N2").PadRight(8));
                     }
-                    if (e.Givechange > 0)
+                    if (order.Givechange > 0)
                     {
                         printcodestr.Append("Change");
                         printcodestr.Append("           ");
-                        printcodestr.Append(e.Givechange.ToString("N2").PadLeft(8));
+                        printcodestr.Append(order.Givechange.ToString("N2").PadLeft(8));
                     }
 
                     printcodestr.AppendLine(" ");
                     printcodestr.Append("Total ");
                     // The quantity shown is the sum of SaleQty over all lines, not the number of
                     // lines.
-                    printcodestr.Append(e.OrderInfoList.Sum(m => m.SaleQty).ToString().PadRight(8));
-                    if (e.OrderType == 8) printcodestr.Append("Return  ");
+                    printcodestr.Append(order.OrderInfoList.Sum(m => m.SaleQty).ToString().PadRight(8));
+                    if (order.OrderType == 8) printcodestr.Append("Return  ");
                     else printcodestr.Append("Sales  ");
-                    printcodestr.Append(e.SaleMoney.ToString("N2").PadLeft(8));
+                    printcodestr.Append(order.SaleMoney.ToString("N2").PadLeft(8));
                     printcodestr.AppendLine(" ");
-                    foreach (var elm in e.PayFlowsList)
+                    foreach (var elm in order.PayFlowsList)
                     {
-                        if (e.OrderType == 8) printcodestr.Append("Return ");
+                        if (order.OrderType == 8) printcodestr.Append("Return ");
                         else printcodestr.Append("Payment");
                         printcodestr.Append(elm.PaymentName);
                         int nameTotalLen = System.Text.Encoding.Default.GetBytes(elm.PaymentName).Length;
@@ -129,17 +129,17 @@ namespace PosClient.ViewModel
                         printcodestr.Append(elm.PayAmt.ToString("N2").PadLeft(24 - nameTotalLen));
                         printcodestr.AppendLine(" ");
                     }
-                    if (e.MemberId > 0)
+                    if (order.MemberId > 0)
                     {
                         printcodestr.AppendLine("--------------------------------");
-                        printcodestr.Append(e.MemberName + "  ");
-                        if (e.MemberCardNo.Length > 0)
+                        printcodestr.Append(order.MemberName + "  ");
+                        if (order.MemberCardNo.Length > 0)
                         {
                             printcodestr.Append("Gift card");
-                            printcodestr.Append(e.MemberCardNo);
+                            printcodestr.Append(order.MemberCardNo);
                         }
 
-                        foreach (var elm in e.PayFlowsList)
+                        foreach (var elm in order.PayFlowsList)
                         {
                             if (elm.PaymentCode == "GxBalancePayment")
                             {
@@ -147,7 +147,7 @@ namespace PosClient.ViewModel
                                 // Remaining balance is the member money minus this sale. For
                                 // example, 100.00 - 35.50 prints 64.50. It is appended once for
                                 // every balance-payment row.
-                                printcodestr.Append((e.MemberMoney - e.SaleMoney).ToString("N2"));
+                                printcodestr.Append((order.MemberMoney - order.SaleMoney).ToString("N2"));
                             }
 
                         }
@@ -220,7 +220,7 @@ namespace PosClient.ViewModel
                 if (StaticVariables.SharePara_Orders.OrderType == 8)
                     printcodestr.AppendLine("[Order ID] " + StaticVariables.SharePara_OrderSN);
                 else printcodestr.AppendLine("[Order ID] " + StaticVariables.SharePara_OrderSN);
-                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + e.OrderSN.Substring(e.OrderSN.Length - 4, 4));
+                if (!StaticVariables.SharePara_IsOpenSaleMode) printcodestr.AppendLine("[Station] " + order.OrderSN.Substring(order.OrderSN.Length - 4, 4));
                 printcodestr.AppendLine(" ");
                 printcodestr.AppendLine("[Cashier] " + StaticVariables.username);
                 // The timestamp "MM-dd HH:mm:ss" is 14 characters, so PadLeft(36) puts 22 spaces
@@ -231,9 +231,9 @@ namespace PosClient.ViewModel
                 printcodestr.AppendLine("Description           Price  Qty  Total");
                 printcodestr.AppendLine("--------------------------------");
                 printcodestr.AppendLine(" ");
-                if (e != null)
+                if (order != null)
                 {
-                    foreach (var elm in e.OrderInfoList)
+                    foreach (var elm in order.OrderInfoList)
                     {
                         printcodestr.AppendLine(elm.ItemCode);
                         printcodestr.AppendLine(" ");
@@ -248,24 +248,24 @@ namespace PosClient.ViewModel
                     }
                     printcodestr.AppendLine("--------------------------------");
                     printcodestr.AppendLine(" ");
-                    if (e.Discount > 0)
+                    if (order.Discount > 0)
                     {
                         printcodestr.AppendLine("Discount");
-                        printcodestr.AppendLine(e.Discount.ToString("N2").PadRight(6));
+                        printcodestr.AppendLine(order.Discount.ToString("N2").PadRight(6));
                     }
-                    if (e.Givechange > 0)
+                    if (order.Givechange > 0)
                     {
                         printcodestr.AppendLine("Change".PadLeft(23));
                         printcodestr.AppendLine("---------");
-                        printcodestr.AppendLine(e.Givechange.ToString("N2").PadLeft(6));
+                        printcodestr.AppendLine(order.Givechange.ToString("N2").PadLeft(6));
                     }
                     printcodestr.AppendLine("Total ");
                     // On 80 mm paper the total quantity uses SaleCount, formatted with two
                     // decimals.
-                    printcodestr.AppendLine(e.OrderInfoList.Sum(m => m.SaleCount).ToString("N2").PadRight(6));
+                    printcodestr.AppendLine(order.OrderInfoList.Sum(m => m.SaleCount).ToString("N2").PadRight(6));
                     if (StaticVariables.SharePara_Orders.OrderType == 8) printcodestr.AppendLine("Return".PadLeft(23));
                     else printcodestr.AppendLine("Sales".PadLeft(23));
-                    printcodestr.AppendLine(e.SaleMoney.ToString("N2").PadLeft(6));
+                    printcodestr.AppendLine(order.SaleMoney.ToString("N2").PadLeft(6));
                     printcodestr.AppendLine(" ");
                     foreach (var elm in StaticVariables.SharePara_Orders.PayFlowsList)
                     {
@@ -347,8 +347,8 @@ namespace PosClient.ViewModel
         /// <summary>
         /// LPT打印机收款小票
         /// </summary>
-        /// <param name="e"></param>
-        private void PrintReceiptToLpt(PosClient.Common.DB.Model.Orders e)
+        /// <param name="order"></param>
+        private void PrintReceiptToLpt(PosClient.Common.DB.Model.Orders order)
         {
             PosClient.Tools.CommandPrint.LPT.LPTPrinter lptP = new PosClient.Tools.CommandPrint.LPT.LPTPrinter();
             // If the port cannot be opened, the user is told and nothing is written, so the drawer
@@ -366,7 +366,7 @@ namespace PosClient.ViewModel
 
             #region 打印收款内容
 
-            WriteReceiptBodyToLpt(lptP, e);
+            WriteReceiptBodyToLpt(lptP, order);
 
             #endregion
             // Two line ends feed the last printed lines past the print head before the port is
@@ -379,27 +379,27 @@ namespace PosClient.ViewModel
         /// <summary>
         /// Chooses the layout by paper width. Unlike the driver path, every width prints something.
         /// </summary>
-        private void WriteReceiptBodyToLpt(PosClient.Tools.CommandPrint.LPT.LPTPrinter lptP,PosClient.Common.DB.Model.Orders e)
+        private void WriteReceiptBodyToLpt(PosClient.Tools.CommandPrint.LPT.LPTPrinter lptP,PosClient.Common.DB.Model.Orders order)
         {
             if (StaticVariables.SharePara_PrinterPaperWidth == 58)
             {
                 #region 58mm打印
 
-                PrintContent58(lptP, e);
+                PrintContent58(lptP, order);
                 #endregion
             }
             else if (StaticVariables.SharePara_PrinterPaperWidth == 80)
             {
                 #region 80mm打印
 
-                PrintContent80(lptP, e);
+                PrintContent80(lptP, order);
                 #endregion
             }
             else
             {
                 // Widths other than 58 and 80 use the narrower 58 mm layout, so text never
                 // overruns a small roll.
-                PrintContent58(lptP, e);
+                PrintContent58(lptP, order);
             }
         }
     }
